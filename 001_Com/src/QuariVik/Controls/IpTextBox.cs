@@ -1,9 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Com.QuariVik.Properties;
 
 namespace Com.QuariVik.Controls
 {
+    using Com.QuariVik.Properties;
+
     public partial class IpTextBox : UserControl
     {
         private String text = null;

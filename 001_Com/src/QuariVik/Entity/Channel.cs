@@ -1,6 +1,5 @@
 using System;
 using Com.QuariVik.DBConn.OleDb;
-using Com.QuariVik.DAO;
 
 namespace Com.QuariVik.Entity
 {
