@@ -3,5 +3,5 @@ namespace Com.Taldaren.NetDvr
     /// <summary>
     /// Takes no arguments and returns nothing, so any state has to be captured by the target.
     /// </summary>
-    public delegate void playDelegate();
+    public delegate void ControlToThread();
 }

@@ -120,7 +120,7 @@ namespace Com.QuariVik.DBConn.OleDb {
             if (valuesTsql.LastIndexOf(", ") > 0) {
                 valuesTsql = valuesTsql.Substring(0, valuesTsql.LastIndexOf(", "));
             }
-            return new Object[] { insertTsql + valuesTsql + ")", param.ToArray() };
+            return new Object[] { insertTsql + valuesTsql + ")", param.ToArray(typeof(OleDbParameter)) };
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Com.QuariVik.DBConn.OleDb {
             // follow the SET parameters in the same order they appear.
             updateTsql += " WHERE [" + whereIdTsql + "] = @" + whereIdTsql;
             param.Add(new OleDbParameter("@" + whereIdTsql, whereIdObj));
-            return new Object[] { updateTsql, param.ToArray() };
+            return new Object[] { updateTsql, param.ToArray(typeof(OleDbParameter)) };
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Com.QuariVik.DBConn.OleDb {
             if (findTsql.LastIndexOf(" AND ") > 0) {
                 findTsql = findTsql.Substring(0, findTsql.LastIndexOf(" AND "));
             }
-            return new Object[] { findTsql, param.ToArray() };
+            return new Object[] { findTsql, param.ToArray(typeof(OleDbParameter)) };
         }
 
         /// <summary>

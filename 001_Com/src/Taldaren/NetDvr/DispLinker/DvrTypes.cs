@@ -106,7 +106,19 @@ namespace Com.Taldaren.NetDvr.DispLinker
         /// <summary>
         /// CIF resolution
         /// </summary>
-        CIF = 2
+        CIF = 2,
+        /// <summary>
+        /// Main stream, as the coding stream 1 of a channel
+        /// </summary>
+        MAIN_STREAM = MAIN,
+        /// <summary>
+        /// Sub stream, as the coding stream 2 of a channel
+        /// </summary>
+        SUB_STREAM = QCIF,
+        /// <summary>
+        /// Sub stream at CIF, as the coding stream 3 of a channel
+        /// </summary>
+        MD_STREAM = CIF
     }
 
     /// <summary>

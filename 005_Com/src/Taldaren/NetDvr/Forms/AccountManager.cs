@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Com.QuariVik.Util;
-using Com.QuariVik.Properties;
 using Com.QuariVik.Entity;
 using Com.QuariVik.DBConn.OleDb;
 using Com.QuariVik.Config;
@@ -16,6 +15,8 @@ using Com.QuariVik.DBConn;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// 帐户管理窗体
     /// </summary>

@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// 播放硬盘回放录像
     /// </summary>

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DBConn = Com.QuariVik.DBConn;
+using Common = Com.QuariVik;
 
 namespace Com.Taldaren.NetDvr.Forms
 {

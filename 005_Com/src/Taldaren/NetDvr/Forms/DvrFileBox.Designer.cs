@@ -1,3 +1,5 @@
+using Common = Com.QuariVik;
+
 namespace Com.Taldaren.NetDvr.Forms
 {
     partial class DvrFileBox

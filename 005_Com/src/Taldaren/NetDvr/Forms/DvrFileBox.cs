@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     public partial class DvrFileBox : Form
     {
         DvrFileManager dvrFileManager = null;

@@ -5,11 +5,12 @@ using Com.QuariVik.DBConn;
 using Com.QuariVik.DBConn.OleDb;
 using DevComponents.DotNetBar.Controls;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using Com.Taldaren.NetDvr.Handler;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     /**
 	 * 设备管理
 	 */

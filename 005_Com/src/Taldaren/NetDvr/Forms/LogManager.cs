@@ -6,12 +6,13 @@ using System.Collections.Generic;
 using Com.QuariVik.Util;
 using Com.QuariVik.Config;
 using Com.QuariVik.Controls;
-using Com.QuariVik.Properties;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     public partial class LogManager : Form
     {
 

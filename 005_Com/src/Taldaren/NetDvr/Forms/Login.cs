@@ -1,6 +1,5 @@
 using Com.QuariVik.Config;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.Handler;
 using DevComponents.DotNetBar;
@@ -14,6 +13,8 @@ using System.Windows.Forms;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+	using Com.QuariVik.Properties;
+
 	public class Login : Form
 	{
 		private IContainer components = null;

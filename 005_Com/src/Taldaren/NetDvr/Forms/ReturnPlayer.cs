@@ -9,10 +9,11 @@ using Com.QuariVik.Entity;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.DispLinker;
 using Com.Taldaren.NetDvr.Handler;
-using Com.QuariVik.Properties;
 
 namespace Com.Taldaren.NetDvr.Forms
 {
+    using Com.QuariVik.Properties;
+
     public partial class ReturnPlayer : Form
     {
         public Main main;

@@ -1,11 +1,12 @@
 using Com.QuariVik.Config;
 using Com.QuariVik.DBConn.OleDb;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using System.Collections.Generic;
 
 namespace Com.Taldaren.NetDvr.Handler
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// Permission codes and login checks; the logged-in account is held in one static field shared
     /// by the whole application.

@@ -1,6 +1,5 @@
 using Com.QuariVik.DllLinker;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.DispLinker;
 using System;
@@ -10,6 +9,8 @@ using static Com.QuariVik.DllLinker.HardDriveBackup;
 
 namespace Com.Taldaren.NetDvr.Handler
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// Static entry points that start a backup from a recorder or from its disk and then poll
     /// progress on a thread-pool worker until the transfer ends.

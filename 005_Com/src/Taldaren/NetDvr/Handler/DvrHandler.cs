@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Com.Taldaren.NetDvr.Forms;
 using Com.Taldaren.NetDvr.Handler;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Display;
 using Com.QuariVik.Config;
 using Com.Taldaren.NetDvr.Context;
 using Com.Taldaren.NetDvr.DispLinker;

@@ -1,7 +1,6 @@
 using Com.QuariVik.Config;
 using Com.QuariVik.DBConn.OleDb;
 using Com.QuariVik.Entity;
-using Com.QuariVik.Properties;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.DispLinker;
 using System;
@@ -10,6 +9,8 @@ using System.Windows.Forms;
 
 namespace Com.Taldaren.NetDvr.Handler
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// Playback of recorder files, local files and live channels, plus per-channel record,
     /// snapshot, sound and intercom toggles.

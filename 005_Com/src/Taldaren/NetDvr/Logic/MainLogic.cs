@@ -7,11 +7,12 @@ using Com.QuariVik.Entity;
 using System.Threading;
 using Com.QuariVik.Controls;
 using Com.QuariVik.Config;
-using Com.QuariVik.Properties;
 using Com.Taldaren.NetDvr.DispLinker;
 
 namespace Com.Taldaren.NetDvr.Logic
 {
+    using Com.QuariVik.Properties;
+
     /// <summary>
     /// 主界面逻辑类
     /// </summary>
