@@ -6,7 +6,7 @@ namespace Com.Taldaren.NetDvr.DispLinker
     /// 关联事件函数
     /// </summary>
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-    public delegate void NetLoginEvent(int pEventPara, int pEventType, int[] pEventData);
+    public delegate void NetLoginEvent(int pEventPara, int pEventType, [MarshalAs(UnmanagedType.LPArray, SizeConst = 4)] int[] pEventData);
 
     /// <summary>
     /// 此回调函数是为了能够在回放时抓到显示数据
