@@ -1,9 +1,8 @@
 using System;
+using System.IO;
 using System.Threading;
-using Com.Taldaren.NetDvr.utils;
-using Com.Taldaren.NetDvr.Enums;
-using Com.Taldaren.NetDvr.Models;
 using System.Windows.Forms;
+using Com.QuariVik.Config;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.Forms;
 
@@ -23,6 +22,10 @@ namespace Com.Taldaren.Player.Config
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(RegeditUtil.GetLanguageValue());
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Recordings and snapshots go to the default folders, which NetDvr also falls back to.
+            AppConfig.Config.FileSafePath = AppConst.DefaultSafePath;
+            Directory.CreateDirectory(AppConfig.Config.VideoSafePath);
+            Directory.CreateDirectory(AppConfig.Config.PictureSafePath);
             ReturnPlayer returnPlayer = null;
             // Only the first command-line argument is opened as a recording; any others are
             // ignored.

@@ -10,10 +10,10 @@ namespace Com.QuariVik.Controls
     {
         public PlayPanel()
         {
-            InitializeComponent();
             // Tick and Paint read Tag without a null check, so the panel starts with an empty
             // Channel.
             base.Tag = new Channel();
+            InitializeComponent();
         }
 
         private Color borderColor = Color.FromArgb(64, 64, 64);

@@ -84,7 +84,7 @@ namespace Com.QuariVik.Config
             "emnuUserManager", 
             "emnuRemoteLog", 
             "emnuRemoteConfig",
-            "emnuLanguage",
+            "tmnuLanguage",
             "emnuExit",
 
         };

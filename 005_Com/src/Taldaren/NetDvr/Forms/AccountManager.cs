@@ -43,6 +43,8 @@ namespace Com.Taldaren.NetDvr.Forms
                 new ComboItem("False", QuariVik.Female)
             };
             roleBindingSource.DataSource = OleDbService<Role>.FindAll();
+            // Mono sizes an empty ToolStripTextBox to its text, which leaves the search box 0 wide.
+            txtUsername.TextBox.MinimumSize = new Size(100, 0);
             ShowAccountInfo();
             if (AppConfig.Config.IsFirstLogin)
             {
@@ -1259,7 +1261,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.dvwAllAccount.Name = "dvwAllAccount";
             this.dvwAllAccount.ReadOnly = true;
             this.dvwAllAccount.RowHeadersVisible = false;
-            this.dvwAllAccount.RowTemplate.Height = 18;
+            this.dvwAllAccount.RowTemplate.Height = 20;
             this.dvwAllAccount.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dvwAllAccount.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvwAllAccount.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dvwAllAccount_CellMouseDown);

@@ -163,7 +163,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.dvwDvr.Name = "dvwDvr";
             this.dvwDvr.ReadOnly = true;
             this.dvwDvr.RowHeadersVisible = false;
-            this.dvwDvr.RowTemplate.Height = 18;
+            this.dvwDvr.RowTemplate.Height = 20;
             this.dvwDvr.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dvwDvr.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvwDvr.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dvwDvr_CellMouseDown);
@@ -349,7 +349,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.dvwTeam.Name = "dvwTeam";
             this.dvwTeam.ReadOnly = true;
             this.dvwTeam.RowHeadersVisible = false;
-            this.dvwTeam.RowTemplate.Height = 18;
+            this.dvwTeam.RowTemplate.Height = 20;
             this.dvwTeam.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dvwTeam.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dvwTeam.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dvwTeam_CellMouseDown);

@@ -27,6 +27,8 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             this.main = main;
             InitializeComponent();
+            // Mono sizes an empty ToolStripTextBox to its text, which leaves the search boxes 0 wide.
+            this.txtTeamName.TextBox.MinimumSize = this.txtDvrName.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // The CodingStream column maps stored values 1 and 2 to these display names through
             // the Id and Name members. This list replaces the type-only source set in
             // InitializeComponent.
