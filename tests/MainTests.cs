@@ -407,6 +407,32 @@ namespace NetDvr.Tests
         }
 
         [Fact]
+        public void HelpAndTheLocalFolderGoToTheDesktopOpener()
+        {
+            string bin = Path.Combine(folder, "bin");
+            string log = Path.Combine(folder, "opened.txt");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + log + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + path);
+            try
+            {
+                AppConfig.Config.FileSafePath = folder;
+                Click("tmnuCatalogue");
+                Click("emnuLocalFolder");
+                Assert.True(TestUi.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 2));
+                string[] opened = File.ReadAllLines(log);
+                Assert.Contains(opened, line => line.EndsWith("Help.html"));
+                Assert.Contains(Path.Combine(folder, "NetDvr Backup"), opened);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
         public void ExitAsksAndClosingStopsAndDisconnectsEverything()
         {
             Connect(1, 2);

@@ -688,15 +688,7 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             // The backup folder holds the Video and Picture folders. Its path is written with
             // backslashes, which other systems read as part of a name.
-            string path = (AppConfig.Config.FileSafePath + "\\" + @"NetDvr Backup").Replace('\\', Path.DirectorySeparatorChar);
-            try
-            {
-                Process.Start(path);
-            }
-            catch (Win32Exception ex)
-            {
-                MessageBox.Show(ex.Message, QuariVik.Warning);
-            }
+            this.OpenWithDesktop((AppConfig.Config.FileSafePath + "\\" + @"NetDvr Backup").Replace('\\', Path.DirectorySeparatorChar));
         }
 
         private void tmnuAddOrRem_Click(object sender, EventArgs e)
@@ -736,13 +728,29 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void tmnuCatalogue_Click(object sender, EventArgs e)
         {
+            this.OpenWithDesktop(Path.Combine(Application.StartupPath, "Help.html"));
+        }
+
+        /// <summary>
+        /// 用桌面程序打开文件或目录
+        /// </summary>
+        private void OpenWithDesktop(string path)
+        {
             try
             {
-                Process.Start(Path.Combine(Application.StartupPath, "Help.html"));
+                Process.Start(path);
             }
-            catch (Win32Exception ex)
+            catch (Win32Exception)
             {
-                MessageBox.Show(ex.Message, QuariVik.Warning);
+                // Mono starts no program for a document or a folder; the desktop's opener does.
+                try
+                {
+                    Process.Start("xdg-open", "\"" + path + "\"");
+                }
+                catch (Win32Exception ex)
+                {
+                    MessageBox.Show(ex.Message, QuariVik.Warning);
+                }
             }
         }
 
@@ -1109,7 +1117,7 @@ namespace Com.Taldaren.NetDvr.Forms
             foreach (string name in AppConfig.Config.NonceToolsNames)
             {
                 // The copyable items sit one level down, in the menus' drop-downs. A name with no
-                // such item (such as emnuLanguage) adds nothing.
+                // such item adds nothing.
                 foreach (ToolStripItem menu in this.mnuMain.Items)
                 {
                     ToolStripMenuItem menuItem = menu as ToolStripMenuItem;
