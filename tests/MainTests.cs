@@ -4,11 +4,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Com.QuariVik.Config;
 using Com.QuariVik.Controls;
 using Com.QuariVik.DBConn.OleDb;
 using Com.QuariVik.Entity;
+using Com.QuariVik.Properties;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr;
 using Com.Taldaren.NetDvr.DispLinker;
@@ -404,6 +406,46 @@ namespace NetDvr.Tests
             });
             Assert.NotSame(admin, AccountHandler.Account);
             Assert.Equal("admin", AccountHandler.Account.Username);
+        }
+
+        [Fact]
+        public void LanguageMenusSaveTheChoiceForTheNextStart()
+        {
+            try
+            {
+                Assert.Equal(new[] { QuariVik.UpdateSucceed }, TestUi.Answer(() => Click("tmnuCn_t")));
+                Assert.Equal("zh-CHT", RegeditUtil.GetLanguageValue());
+                Assert.True(Get<ToolStripMenuItem>("tmnuCn_t").Checked);
+                Assert.False(Get<ToolStripMenuItem>("tmnuEn").Checked);
+            }
+            finally
+            {
+                TestUi.Answer(() => Click("tmnuEn"));
+            }
+            Assert.Equal("", RegeditUtil.GetLanguageValue());
+        }
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int fd2);
+
+        [Fact]
+        public void RemoteConfigOpensForTheSelectedRecorderInTheSavedLanguage()
+        {
+            Connect();
+            Tree.SelectedNode = DvrNode;
+            string log = Path.Combine(folder, "stderr.txt");
+            using (FileStream file = File.Create(log))
+            {
+                // The configuration stand-in reports on the process's stderr.
+                int stderr = dup(2);
+                dup2((int)file.SafeFileHandle.DangerousGetHandle(), 2);
+                Click("emnuRemoteConfig");
+                dup2(stderr, 2);
+            }
+            Assert.Contains("handle " + dvr.GetHandle() + ", language 2", File.ReadAllText(log));
         }
 
         [Fact]
