@@ -398,6 +398,19 @@ namespace NetDvr.Tests
             TestUi.Answer(() => Click("emnuChangeUser"));
             Assert.Same(admin, AccountHandler.Account);
 
+            // An account without the right to log in is refused; Cancel then keeps admin.
+            OleDbService<Role>.Insert(new Role("Viewer"));
+            OleDbService<Account>.Insert(new Account("guest", DvrUtil.ComputeMD5("pw"), "", "True", DateTime.Now, OleDbService<Role>.FindAll().Single(), ""));
+            List<string> messages = TestUi.Answer(() => Click("emnuChangeUser"), DialogResult.OK, form => form.BeginInvoke(new MethodInvoker(() =>
+            {
+                form.Controls[0].Controls["txtUsername"].Text = "guest";
+                form.Controls[0].Controls["txtPassword"].Text = "pw";
+                ((Button)form.Controls[0].Controls["btnOK"]).PerformClick();
+                form.DialogResult = DialogResult.Cancel;
+            })));
+            Assert.Equal(new[] { QuariVik.NoLoginPopedom }, messages);
+            Assert.Same(admin, AccountHandler.Account);
+
             TestUi.Answer(() => Click("emnuChangeUser"), DialogResult.OK, form =>
             {
                 form.Controls[0].Controls["txtUsername"].Text = "admin";

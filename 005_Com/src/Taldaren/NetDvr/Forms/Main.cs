@@ -597,11 +597,17 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void emnuChangeUser_Click(object sender, EventArgs e)
         {
-            // Login replaces the current account only when the new one logs in; Cancel keeps it.
+            // A login refused for lack of 05000 has already replaced the account, so Cancel puts
+            // the current one back.
+            Account account = AccountHandler.Account;
             Login login = new Login();
             if (login.ShowDialog(this) == DialogResult.OK)
             {
                 this.InitToolBar();
+            }
+            else
+            {
+                AccountHandler.Account = account;
             }
         }
 
