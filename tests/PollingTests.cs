@@ -42,6 +42,8 @@ namespace NetDvr.Tests
                 Assert.NotEqual(0, dvr.GetHandle());
                 team.Dvrs.Add(dvr);
             }
+            // A recorder that never connected has no channels for the tour windows to list.
+            team.Dvrs.Add(new Dvr(team, "Attic", "127.0.0.1", "True", 5093, "1", 1, "True"));
             main.TeamList = new List<Team> { team };
             main.Show();
             foreach (Control panel in main.mainLogic.Panels)

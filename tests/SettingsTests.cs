@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.QuariVik.Config;
+using Com.QuariVik.Controls;
 using Com.QuariVik.Entity;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.Forms;
@@ -62,6 +63,8 @@ namespace NetDvr.Tests
             {
                 Assert.Equal(Color.Red.ToArgb(), panel.BackColor.ToArgb());
             }
+            Slider ptzStep = (Slider)typeof(Main).GetField("sdPtzStep", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            Assert.Equal(7, ptzStep.Value);
 
             // A restart reads config.ini back, and the window shows what was saved.
             AppConfig.Config = SerializeUtil.DeserializeOfBit(AppConst.AppConfigName) as AppConfig;

@@ -1136,7 +1136,7 @@ namespace Com.Taldaren.NetDvr.Forms
         }
 
         /// <summary>
-        /// 应用配置的颜色：画面背景、分隔栏、选择框、时间文本
+        /// 应用配置的颜色：画面背景、分隔栏、选择框、时间文本；以及云台步长
         /// </summary>
         public void InitColor()
         {
@@ -1149,6 +1149,8 @@ namespace Com.Taldaren.NetDvr.Forms
             }
             this.lblDateTime.ForeColor = AppConfig.Config.TimeColor;
             this.lblDvrTime.ForeColor = AppConfig.Config.TimeColor;
+            // The local settings also set the PTZ step, which the next PTZ press reads from here.
+            this.sdPtzStep.Value = AppConfig.Config.PtzStep;
         }
 
         /// <summary>

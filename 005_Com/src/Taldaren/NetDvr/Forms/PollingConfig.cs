@@ -51,6 +51,11 @@ namespace Com.Taldaren.NetDvr.Forms
                 {
                     foreach (Dvr dvr in team.Dvrs)
                     {
+                        // A recorder that never connected has no channels yet.
+                        if (dvr.Channels == null)
+                        {
+                            continue;
+                        }
                         foreach (Channel channel in dvr.Channels)
                         {
                             string name = team.TeamId + ":" + dvr.DvrId + ":" + channel.Number;
