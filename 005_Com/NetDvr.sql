@@ -95,5 +95,15 @@ INSERT INTO DvrAdminInput (DvrAdminInputId, Name, Name_chs, Name_cht, Name_ko) V
 INSERT INTO DvrAdmin (DvrAdminId, Name, Name_chs, Name_cht, Name_ko)
     SELECT DvrAdminInputId, Name, Name_chs, Name_cht, Name_ko FROM DvrAdminInput WHERE DvrAdminInputId > 0;
 
+-- The event (function-module) types of a recorder's log entries (DvrLog.cs); the input list starts
+-- with "All".
 INSERT INTO EventTypeInput (EventTypeInputId, Name, Name_chs, Name_cht, Name_ko) VALUES
-    (-1, 'All', '全部', '全部', '전체');
+    (-1, 'All', '全部', '全部', '전체'),
+    (1, 'Login', '登录', '登錄', '로그인'),
+    (2, 'Motion detection', '移动侦测', '移動偵測', '모션 감지'),
+    (3, 'Video loss', '视频丢失', '視頻丟失', '영상 손실'),
+    (4, 'Alarm input', '报警输入', '報警輸入', '알람 입력'),
+    (5, 'Disk error', '硬盘错误', '硬盤錯誤', '디스크 오류');
+
+INSERT INTO EventType (EventTypeId, Name, Name_chs, Name_cht, Name_ko)
+    SELECT EventTypeInputId, Name, Name_chs, Name_cht, Name_ko FROM EventTypeInput WHERE EventTypeInputId > 0;

@@ -13,7 +13,7 @@ namespace NetDvr.Tests
 {
     /// <summary>
     /// LogManager against the example recorder's 25 log entries (newest first; operation types
-    /// cycle 1..10, so type 5 "Playback" has three).
+    /// cycle 1..10, so type 5 "Playback" has three; event types cycle 1..5, five each).
     /// </summary>
     [Collection("Database")]
     public class LogManagerTests
@@ -25,6 +25,7 @@ namespace NetDvr.Tests
             {
                 Assert.Equal(20, grid.Rows.Count);
                 Assert.Equal("System", grid.Rows[0].Cells["LogUsername"].Value);
+                Assert.Equal("Login", grid.Rows[0].Cells["LogEvent"].Value);
                 Assert.InRange((DateTime.Now - DateTime.Parse(grid.Rows[0].Cells["LogMakeTime"].Value.ToString())).TotalMinutes, 4, 7);
 
                 Click(lm, "btnUp");
@@ -47,6 +48,15 @@ namespace NetDvr.Tests
                 {
                     Assert.Equal("Playback", row.Cells["LogUsername"].Value);
                 }
+
+                TestUi.Answer(() => Get<ComboBox>(lm, "cboDvrAdmin").SelectedValue = -1, DialogResult.Yes);
+                Assert.True(TestUi.WaitFor(() => lm.Enabled && grid.Rows.Count == 25));
+                TestUi.Answer(() => Get<ComboBox>(lm, "cboEventType").SelectedValue = 2, DialogResult.Yes);
+                Assert.True(TestUi.WaitFor(() => lm.Enabled && grid.Rows.Count == 5));
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    Assert.Equal("Motion detection", row.Cells["LogEvent"].Value);
+                }
             });
         }
 
@@ -63,7 +73,7 @@ namespace NetDvr.Tests
             File.Delete(path);
             Assert.Equal(21, lines.Length);
             Assert.Equal("Time,Event,Operator", lines[0]);
-            Assert.EndsWith(",System", lines[1]);
+            Assert.EndsWith(",Login,System", lines[1]);
         }
 
         [Fact]
