@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Com.QuariVik.Config;
 using Com.QuariVik.Controls;
 using Com.QuariVik.Entity;
+using Com.QuariVik.Properties;
 using Com.QuariVik.Util;
 using Com.Taldaren.NetDvr.Forms;
 using Xunit;
@@ -122,6 +123,21 @@ namespace NetDvr.Tests
             }
             Assert.Equal(names, shown);
             Assert.Equal(names, (SerializeUtil.DeserializeOfBit(AppConst.AppConfigName) as AppConfig).NonceToolsNames);
+
+            // The Language copy opens the four languages; choosing one does what the menu does.
+            ToolStripDropDownButton language = (ToolStripDropDownButton)Find<ToolStrip>(main, "tspToolBar").Items["tmnuLanguage"];
+            Assert.Equal(4, language.DropDownItems.Count);
+            Assert.Equal(MenuItem("tmnuCn_t").Text, language.DropDownItems[1].Text);
+            try
+            {
+                Assert.Equal(new[] { QuariVik.UpdateSucceed }, TestUi.Answer(() => language.DropDownItems[1].PerformClick()));
+                Assert.Equal("zh-CHT", RegeditUtil.GetLanguageValue());
+                Assert.True(((ToolStripMenuItem)MenuItem("tmnuCn_t")).Checked);
+            }
+            finally
+            {
+                TestUi.Answer(() => MenuItem("tmnuEn").PerformClick());
+            }
         }
 
         /// <summary>
