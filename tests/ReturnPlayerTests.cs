@@ -78,6 +78,11 @@ namespace NetDvr.Tests
             Click("btnStop");
             Assert.False(channel.GetPlay());
             Assert.True(TestUi.WaitFor(() => panel.Tag.GetHandle() == 0 && !panel.sdrPlan.Enabled));
+
+            // A file reopened into the selected panel is the one the buttons act on.
+            Open(Media("b"));
+            Assert.Empty(TestUi.Answer(() => Click("btnPlayOrPause")));
+            Assert.Equal(2, panel.Tag.GetSpeed());
         }
 
         [Fact]
@@ -135,6 +140,7 @@ namespace NetDvr.Tests
         {
             string file = Media("a");
             Channel played = null;
+            int speed = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
             timer.Tick += delegate
             {
@@ -143,6 +149,8 @@ namespace NetDvr.Tests
                     if (form is ReturnPlayer && form != player && form.Visible)
                     {
                         played = LogManagerTests.Get<PlayPanel>(form, "playPanel1").Tag;
+                        LogManagerTests.Get<Button>(form, "btnPlayOrPause").PerformClick();
+                        speed = played.GetSpeed();
                         form.Close();
                         return;
                     }
@@ -160,6 +168,7 @@ namespace NetDvr.Tests
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
             Assert.NotEqual(0, played.GetHandle());
+            Assert.Equal(2, speed);
             Assert.Equal(0, DvrVideo.taldarenDispIsPlay(played.GetHandle()));
         }
 

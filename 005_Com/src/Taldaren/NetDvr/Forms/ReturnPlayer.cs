@@ -66,12 +66,13 @@ namespace Com.Taldaren.NetDvr.Forms
             // main is not set here, so remote open is hidden as in the parameterless constructor.
             this.tmnuOpenRemote.Visible = false;
             this.tmnuOpenRemote2.Visible = false;
-            // The given file is opened at once and bound to the first panel. selectChannel stays
-            // null until a panel is clicked, so the toolbar buttons do nothing until then.
+            // The given file is opened at once and bound to the first panel, the selected one, so
+            // the toolbar buttons act on it at once.
             Channel channel = PlayHandler.PlayFile(this.path);
             DvrVideo.taldarenDispNwSetWndVideo(channel.GetHandle(), this.selectPanel.bpnlPlayer.Handle);
 
             this.selectPanel.Tag = channel;
+            this.selectChannel = channel;
         }
 
         public ReturnPlayer(Main main)
@@ -564,6 +565,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
                 playPanel.Tag = channel;
             }
+            this.selectChannel = this.selectPanel.Tag;
         }
 
         /// <summary>
@@ -615,6 +617,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
                     playPanel.Tag = channel;
                 }
+                this.selectChannel = this.selectPanel.Tag;
             }
         }
 
@@ -784,6 +787,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
                 playPanel.Tag = channelList[i];
             }
+            this.selectChannel = this.selectPanel.Tag;
         }
 
         /// <summary>
