@@ -139,6 +139,19 @@ namespace NetDvr.Tests
             }
             Assert.Equal(DvrUtil.ComputeMD5("new1"), OleDbService<Account>.FindByEntity(new Account("ann"))[0].Password);
             Assert.Equal("", Get<Control>("txtBornPwd").Text);
+
+            // admin's password is kept in config.ini; a second change in one session checks against the first.
+            manager.Dispose();
+            AccountHandler.Login(new Account("admin", DvrUtil.ComputeMD5("88888888")));
+            Open();
+            foreach (string[] c in new[] { new[] { "88888888", "pass1234" }, new[] { "pass1234", "pass5678" } })
+            {
+                Get<Control>("txtBornPwd").Text = c[0];
+                Get<Control>("txtPwdNew").Text = Get<Control>("txtPwdAgain").Text = c[1];
+                Assert.Equal(QuariVik.UpdateSucceed, Click("btnUPPwd").Single());
+            }
+            Assert.NotNull(AccountHandler.Login(new Account("admin", DvrUtil.ComputeMD5("pass5678"))));
+            System.IO.File.Delete(AppConst.AppConfigName);
         }
 
         [Fact]

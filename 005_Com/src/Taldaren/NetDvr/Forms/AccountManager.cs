@@ -82,6 +82,7 @@ namespace Com.Taldaren.NetDvr.Forms
                 if ("admin".Equals(AccountHandler.Account.Username))
                 {
                     AppConfig.Config.Admin = DvrUtil.ComputeMD5(txtPwdNew.Text);
+                    AccountHandler.Account.Password = AppConfig.Config.Admin;
                     SerializeUtil.SerializeOfBit(AppConst.AppConfigName, AppConfig.Config);
                 }
                 else
