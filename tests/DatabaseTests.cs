@@ -31,7 +31,7 @@ namespace NetDvr.Tests
             Assert.Equal(new[] { -1, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 }, inputs.Select(a => a.DvrAdminInputId));
             Assert.Equal("All", inputs[0].Name);
             Assert.Equal("Network", OleDbService<DvrAdminInput>.FindById(10).Name);
-            Assert.Equal(-1, OleDbService<EventTypeInput>.FindAll()[0].EventTypeInputId);
+            Assert.Equal(new[] { -1, 1, 2, 3, 4, 5 }, OleDbService<EventTypeInput>.FindAll().Select(e => e.EventTypeInputId));
             Assert.Empty(OleDbService<Account>.FindAll());
         }
 
