@@ -16,6 +16,7 @@ using Com.Taldaren.NetDvr;
 using Com.Taldaren.NetDvr.DispLinker;
 using Com.Taldaren.NetDvr.Forms;
 using Com.Taldaren.NetDvr.Handler;
+using Microsoft.Win32;
 using Xunit;
 
 namespace NetDvr.Tests
@@ -424,6 +425,11 @@ namespace NetDvr.Tests
         [Fact]
         public void LanguageMenusSaveTheChoiceForTheNextStart()
         {
+            // The vendor's key may stand without the program's own key below it.
+            using (RegistryKey vendor = Registry.CurrentUser.CreateSubKey(@"Software\Sino-Video Milestone"))
+            {
+                vendor.DeleteSubKeyTree("NetDvr", false);
+            }
             try
             {
                 Assert.Equal(new[] { QuariVik.UpdateSucceed }, TestUi.Answer(() => Click("tmnuCn_t")));

@@ -41,6 +41,16 @@ namespace NetDvr.Tests
         }
 
         [Fact]
+        public void UpdateWritesANumberChangedToZero()
+        {
+            Dvr dvr = new Dvr(new Team(3), "Gate", "10.0.0.2", "True", 0, "pw", 1, "False");
+            dvr.DvrId = 9;
+            object[] term = OleDbHelper.GetUpdateTerm(dvr);
+            Assert.Equal("UPDATE [Dvr] SET [TeamId] = @TeamId, [Name] = @Name, [Ip] = @Ip, [IsIp] = @IsIp, [Port] = @Port, [Password] = @Password, [CodingStream] = @CodingStream, [IsConnect] = @IsConnect WHERE [DvrId] = @DvrId", term[0]);
+            Assert.Equal(new object[] { 3, "Gate", "10.0.0.2", true, 0, "pw", 1, false, 9 }, Values(term));
+        }
+
+        [Fact]
         public void FindMatchesOnlyTheValuesThatAreSet()
         {
             object[] term = OleDbHelper.GetFindTerm(new RolePopedom(new Role(4), new Popedom()));

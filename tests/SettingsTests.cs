@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Com.QuariVik.Config;
 using Com.QuariVik.Controls;
@@ -43,6 +44,8 @@ namespace NetDvr.Tests
         public void LocalSettingsAreSavedMadeAndReadBackAfterARestart()
         {
             string path = Path.Combine(folder, "Saved");
+            // A longer config.ini from before is replaced, not overwritten in part.
+            File.WriteAllBytes(AppConst.AppConfigName, new byte[100000]);
             LocalSettings(form =>
             {
                 Find<CheckBox>(form, "chkDefaultPath").Checked = false;
@@ -70,6 +73,9 @@ namespace NetDvr.Tests
             // A restart reads config.ini back, and the window shows what was saved.
             AppConfig.Config = SerializeUtil.DeserializeOfBit(AppConst.AppConfigName) as AppConfig;
             AppConfig config = AppConfig.Config;
+            MemoryStream fresh = new MemoryStream();
+            new BinaryFormatter().Serialize(fresh, config);
+            Assert.Equal(fresh.Length, File.ReadAllBytes(AppConst.AppConfigName).Length);
             Assert.Equal(path, config.FileSafePath);
             Assert.False(config.IsDefaultFileSafePath);
             Assert.True(config.IsBestrow && config.IsSubsection && !config.IsOccurClew);

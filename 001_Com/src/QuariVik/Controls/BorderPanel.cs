@@ -21,7 +21,10 @@ namespace Com.QuariVik.Controls
                 borderColor = value;
                 // Draws the new colour at once on a fresh Graphics from CreateGraphics, so the
                 // border changes without waiting for the next paint.
-                ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle, borderColor, ButtonBorderStyle.Solid);
+                using (Graphics graphics = this.CreateGraphics())
+                {
+                    ControlPaint.DrawBorder(graphics, this.ClientRectangle, borderColor, ButtonBorderStyle.Solid);
+                }
             }
         }
 
@@ -30,7 +33,7 @@ namespace Com.QuariVik.Controls
             base.OnPaint(e);
             // Drawn after base.OnPaint so the border sits on top of the background the base
             // paints.
-            ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle, borderColor, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, borderColor, ButtonBorderStyle.Solid);
         }
     }
 }

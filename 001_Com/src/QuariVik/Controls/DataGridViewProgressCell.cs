@@ -47,8 +47,8 @@ namespace Com.QuariVik.Controls
                 Rectangle rect = new Rectangle(cellBounds.X + 1,
                     cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 4);
 
-                graphics.FillRectangle(new SolidBrush(Color.White), rect);
-                graphics.DrawRectangle(new Pen(Color.DodgerBlue), rect);
+                graphics.FillRectangle(Brushes.White, rect);
+                graphics.DrawRectangle(Pens.DodgerBlue, rect);
 
              
                 double percentComplete = 
@@ -58,15 +58,18 @@ namespace Com.QuariVik.Controls
                 rect = new Rectangle(cellBounds.X + 2, cellBounds.Y + 2,
                     (int)((cellBounds.Width - 4) * percentComplete), cellBounds.Height - 5);
 
-                graphics.FillRectangle(new SolidBrush(Color.RoyalBlue), rect);
+                graphics.FillRectangle(Brushes.RoyalBlue, rect);
 
-                StringFormat format = new StringFormat();
-                format.Alignment = StringAlignment.Center;
-                format.LineAlignment = StringAlignment.Center;
+                using (StringFormat format = new StringFormat())
+                using (SolidBrush foreBrush = new SolidBrush(cellStyle.ForeColor))
+                {
+                    format.Alignment = StringAlignment.Center;
+                    format.LineAlignment = StringAlignment.Center;
 
-                // The percentage text is drawn centred across the whole cell, over the bar.
-                graphics.DrawString(progress,cellStyle.Font,
-                    new SolidBrush(cellStyle.ForeColor),cellBounds,format);
+                    // The percentage text is drawn centred across the whole cell, over the bar.
+                    graphics.DrawString(progress,cellStyle.Font,
+                        foreBrush,cellBounds,format);
+                }
             }
         }
     }

@@ -30,7 +30,7 @@ namespace Com.QuariVik.Controls
             {
                 // Ensure that the cell used for the template is a DataGridViewProgressCell.
                 if (value != null &&
-                   !value.GetType().IsAssignableFrom(typeof(DataGridViewProgressCell)))
+                   !typeof(DataGridViewProgressCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a CalendarCell");
                 }

@@ -30,7 +30,10 @@ namespace Com.QuariVik.Controls
             set
             {
                 this.borderColor = value;
-                ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle, this.borderColor, ButtonBorderStyle.Solid);
+                using (Graphics graphics = this.CreateGraphics())
+                {
+                    ControlPaint.DrawBorder(graphics, this.ClientRectangle, this.borderColor, ButtonBorderStyle.Solid);
+                }
             }
         }
 
@@ -54,7 +57,7 @@ namespace Com.QuariVik.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            ControlPaint.DrawBorder(this.CreateGraphics(), this.ClientRectangle, this.borderColor, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, this.borderColor, ButtonBorderStyle.Solid);
         }
 
         private void tmrPlay_Tick(object sender, EventArgs e) {

@@ -70,12 +70,14 @@ namespace Com.QuariVik.Controls {
                 this.borderColor = value;
                 // This draws at once on a temporary surface. OnPaint redraws the border from the
                 // stored colour on later paints.
-                ControlPaint.DrawBorder( CreateGraphics(),
-                    ClientRectangle,
-                    this.borderColor, 1, ButtonBorderStyle.Solid,
-                    this.borderColor, 1, ButtonBorderStyle.Solid,
-                    this.borderColor, 1, ButtonBorderStyle.Solid,
-                    this.borderColor, 1, ButtonBorderStyle.Solid );
+                using ( Graphics graphics = CreateGraphics() ) {
+                    ControlPaint.DrawBorder( graphics,
+                        ClientRectangle,
+                        this.borderColor, 1, ButtonBorderStyle.Solid,
+                        this.borderColor, 1, ButtonBorderStyle.Solid,
+                        this.borderColor, 1, ButtonBorderStyle.Solid,
+                        this.borderColor, 1, ButtonBorderStyle.Solid );
+                }
             }
         }
 

@@ -50,9 +50,9 @@ namespace Com.QuariVik.Controls
             get { return _value; }
             set
             {
-                // Assigning the current value does nothing: the thumb does not move and Click is
-                // not raised.
-                if (_value != value)
+                // Assigning the current value, or one that clamps to it, does nothing: the thumb
+                // does not move and Click is not raised.
+                if (_value != Math.Max(minimumValue, Math.Min(value, _maximumValue)))
                 {
                     //min~max
                     if (value < minimumValue)

@@ -41,8 +41,7 @@ namespace Com.QuariVik.Controls
             set
             {
                 title = value;
-                // The label updates at once, but a later repaint replaces it with the parent
-                // form's Text.
+                // The label updates at once, and later repaints keep it.
                 this.lblTitle.Text = this.title;
             }
         }
@@ -180,9 +179,9 @@ namespace Com.QuariVik.Controls
         /// </summary>
         private void TitleBar_Paint(object sender, PaintEventArgs e)
         {
-            // The label is refreshed from the parent form's Text on every repaint, so the form's
-            // text takes over from any value set through Title.
-            this.lblTitle.Text = (this.Parent as Form).Text;
+            // The label is refreshed on every repaint: the value set through Title, or the parent
+            // form's Text while Title is null.
+            this.lblTitle.Text = this.title ?? (this.Parent as Form).Text;
         }
 
         /// <summary>

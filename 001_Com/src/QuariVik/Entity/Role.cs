@@ -160,5 +160,10 @@ namespace Com.QuariVik.Entity
                 return _Equals;
             }
         }
+
+        public override int GetHashCode()
+        {
+            return RoleId.GetHashCode();
+        }
     }
 }

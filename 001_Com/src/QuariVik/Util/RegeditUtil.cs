@@ -22,9 +22,9 @@ namespace Com.QuariVik.Util {
 
         public static void SetLanguageValue(string str) {
             // Software is opened writable so the vendor key can be created under it. An existing
-            // vendor key is opened read-only, but that is enough to open NetDvr writable below it.
+            // vendor key is opened writable too, so NetDvr can be created below it.
             RegistryKey softWare = Registry.CurrentUser.OpenSubKey("Software", true);
-            RegistryKey taldarenSoft = softWare.OpenSubKey("Sino-Video Milestone");
+            RegistryKey taldarenSoft = softWare.OpenSubKey("Sino-Video Milestone", true);
             if (taldarenSoft == null) {
                 taldarenSoft = softWare.CreateSubKey("Sino-Video Milestone");
                 RegistryKey newdvrSoft = taldarenSoft.CreateSubKey("NetDvr");

@@ -15,7 +15,7 @@ namespace Com.QuariVik.Util
         public static void SerializeOfXml(string fileName,object obj)
         {
             XmlSerializer xmlSz = new XmlSerializer(obj.GetType());
-            FileStream fileStream = File.OpenWrite(fileName);
+            FileStream fileStream = File.Create(fileName);
             xmlSz.Serialize(fileStream, obj);
             fileStream.Close();
         }
@@ -32,7 +32,7 @@ namespace Com.QuariVik.Util
         public static void SerializeOfBit(string fileName, object obj)
         {
             BinaryFormatter binFormat = new BinaryFormatter();
-            FileStream fileStream = File.OpenWrite(fileName);
+            FileStream fileStream = File.Create(fileName);
             binFormat.Serialize(fileStream, obj);
             fileStream.Close();
         }

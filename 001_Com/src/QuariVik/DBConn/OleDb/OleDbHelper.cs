@@ -44,7 +44,8 @@ namespace Com.QuariVik.DBConn.OleDb {
             if (objProperty != null) {
                 String objPropertyType = objProperty.GetType().ToString();
                 // Zero ints and doubles, and default DateTime, count as "not set" and become null,
-                // so a real zero or default date can never be written or searched for.
+                // so a real zero or default date is never inserted or searched for; GetUpdateTerm
+                // still writes a number changed to zero.
                 if (objPropertyType.StartsWith("System")) {
                     if (objProperty is int) {
                         if ((int)objProperty == 0) {
@@ -137,16 +138,16 @@ namespace Com.QuariVik.DBConn.OleDb {
                 String strProperty = property.Name;
                 Object objProperty = property.GetValue(entity, null);
                 if (objProperty != null && !objProperty.GetType().IsGenericType) {
-                    // Only the last non-null Id property seen is kept as the WHERE key. With none,
-                    // the statement ends in "WHERE [] = @".
-                    if (strProperty.EndsWith("Id")) {
+                    // The key GetIdName names is the WHERE key; any other Id property is written
+                    // like the rest. With no key, the statement ends in "WHERE [] = @".
+                    if (strProperty.Equals(GetIdName(entityType))) {
                         whereIdTsql = strProperty;
                         whereIdObj = objProperty;
                     } else {
                         Object[] objs = MakeProperty(strProperty, objProperty);
-                        if (objs[1] != null) {
+                        if (objs[1] != null || objProperty is int || objProperty is double) {
                             updateTsql += "[" + objs[0] + "] = @" + objs[0] + ", ";
-                            param.Add(new OleDbParameter("@" + objs[0], objs[1]));
+                            param.Add(new OleDbParameter("@" + objs[0], objs[1] ?? objProperty));
                         }
                     }
                 }

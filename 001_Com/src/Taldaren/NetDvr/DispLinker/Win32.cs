@@ -69,7 +69,7 @@ namespace Com.Taldaren.NetDvr.DispLinker
         /// <param name="nIcons">返回数据 指出成功提取的图标数目 如果文件不是可执行,其值为0 没找到文件，其值为0xFFFFFFFF</param>
         /// <returns></returns>
         [DllImport("shell32.dll")]
-        public static extern uint ExtractIconEx(string lpszFile, int nIconIndex, int[] phiconLarge, int[] phiconSmall, uint nIcons);
+        public static extern uint ExtractIconEx(string lpszFile, int nIconIndex, IntPtr[] phiconLarge, IntPtr[] phiconSmall, uint nIcons);
 
         [System.Runtime.InteropServices.DllImport("User32.dll")]
         private static extern int SendMessage(int hWnd, int Msg, int wParam, ref COPYDATASTRUCT lParam);
