@@ -245,6 +245,13 @@ namespace NetDvr.Tests
             Assert.Same(password, with.FindNodeByName("ndW01").Nodes.Cast<Node>().Single());
             Assert.Equal("01001", OleDbService<Role>.FindById(role.RoleId).GetPopedomList().Single().Handle);
 
+            // With no role picked, the permission stays granted.
+            ViewOf(node).TreeView.SelectedNode = null;
+            ClickNode(password);
+            Assert.Equal(new[] { QuariVik.NoPopedom }, Click("btnRem"));
+            Assert.Same(password, with.FindNodeByName("ndW01").Nodes.Cast<Node>().Single());
+            ViewOf(node).TreeView.SelectedNode = ViewOf(node);
+
             ClickNode(password);
             Assert.Empty(Click("btnRem"));
             Assert.Empty(with.FindNodeByName("ndW01").Nodes.Cast<Node>());

@@ -193,6 +193,16 @@ namespace NetDvr.Tests
             OleDbService<Dvr>.Insert(new Dvr(lobby, "Door", "127.0.0.1", "True", 5050, "123456", 1, "False"));
             Assert.Equal(new[] { QuariVik.TeamDelete, QuariVik.DVRDeleteError }, Use(Teams, 0, "tmnuDelete"));
             Assert.Equal(2, OleDbService<Team>.FindAll().Count);
+
+            // Hall's empty list is shown while Lobby is picked with the keyboard.
+            Press(Teams, 1);
+            Teams.ClearSelection();
+            Teams.Rows[0].Selected = true;
+            ContextMenuStrip menu = Field<ContextMenuStrip>(manager, "cmnuDvwControl");
+            menu.Show(Teams, Point.Empty);
+            Assert.Equal(new[] { QuariVik.TeamDelete, QuariVik.DVRDeleteError }, TestUi.Answer(() => menu.Items["tmnuDelete"].PerformClick()));
+            menu.Close();
+            Assert.Equal(2, OleDbService<Team>.FindAll().Count);
             Assert.NotNull(Node(lobby.TeamId));
         }
 
@@ -215,6 +225,9 @@ namespace NetDvr.Tests
             Assert.Equal("Door", Node(team.TeamId, dvr.DvrId).Text);
             Assert.Equal(1, Dvrs.Rows.Count);
 
+            // The recorder is edited from the list of all recorders, with no group picked.
+            Field<ToolStripButton>(manager, "tbtnAllDvr").PerformClick();
+            Teams.ClearSelection();
             messages = Use(Dvrs, 0, "tmnuUpdate", box =>
             {
                 Assert.Equal("127.0.0.1", Field<IpTextBox>(box, "txtIP").Text);
@@ -265,6 +278,25 @@ namespace NetDvr.Tests
                 Assert.Equal(c[2], messages.Single());
             }
             Assert.Single(OleDbService<Dvr>.FindAll());
+
+            // A digit typed over the selected port, or over pasted text, is taken; a port that
+            // is not a number is refused.
+            List<string> refused = Use(Dvrs, -1, "tmnuAdd", box =>
+            {
+                TextBox port = Field<TextBox>(box, "txtPort");
+                foreach (string text in new[] { "5050", "port" })
+                {
+                    port.Text = text;
+                    port.SelectAll();
+                    KeyPressEventArgs key = new KeyPressEventArgs('8');
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(port, new object[] { key });
+                    Assert.False(key.Handled);
+                    Assert.Equal(text, port.Text);
+                }
+                Fill(box, "txtName", "Gate", "txtIP", "10.0.0.2", "txtPwd", "1");
+                Confirm(box, "btnAdd");
+            });
+            Assert.Equal(QuariVik.NullContent, refused.Single());
         }
 
         [Fact]

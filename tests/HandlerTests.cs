@@ -9,6 +9,7 @@ using Com.QuariVik.Config;
 using Com.QuariVik.DBConn.OleDb;
 using Com.QuariVik.Entity;
 using Com.QuariVik.Util;
+using Com.Taldaren.NetDvr.DispLinker;
 using Com.Taldaren.NetDvr.Forms;
 using Com.Taldaren.NetDvr.Handler;
 using Xunit;
@@ -140,8 +141,11 @@ namespace NetDvr.Tests
             Assert.Equal(new[] { 1, 2, 3, 4 }, dvr.Channels.Select(c => c.Number));
             Assert.All(dvr.Channels, c => Assert.NotEqual(0, c.GetHandle()));
 
+            int[] handles = dvr.Channels.Select(c => c.GetHandle()).ToArray();
             DvrHandler.NetDisconnect(dvr);
             Assert.Equal(0, dvr.GetHandle());
+            Assert.All(dvr.Channels, c => Assert.Equal(0, c.GetHandle()));
+            Assert.All(handles, h => Assert.True(DvrInit.taldarenDispDeInit(h) < 0));
 
             Dvr wrong = Recorders.NewDvr(5050);
             wrong.Password = "bad";

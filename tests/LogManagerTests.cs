@@ -37,6 +37,8 @@ namespace NetDvr.Tests
                 List<string> asked = TestUi.Answer(() => size.SelectedIndex = 3, DialogResult.No);
                 Assert.Single(asked);
                 Assert.Equal(0, size.SelectedIndex);
+                // The paged query that the restored size starts keeps the form off until it ends.
+                Assert.False(lm.Enabled);
                 Assert.True(TestUi.WaitFor(() => lm.Enabled && grid.Rows.Count == 20));
                 TestUi.Answer(() => size.SelectedIndex = 3, DialogResult.Yes);
                 Assert.True(TestUi.WaitFor(() => lm.Enabled && grid.Rows.Count == 25));
@@ -64,10 +66,12 @@ namespace NetDvr.Tests
         public void ExportsTheShownRowsAsCsv()
         {
             string path = Path.Combine(Path.GetTempPath(), "netdvr-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            // An older export is picked and replaced.
+            File.WriteAllText(path, "old\nlog\n");
             Run("04001", (lm, grid) =>
             {
                 lm.sdlgSaveLogFile.InitialDirectory = Path.GetTempPath();
-                Assert.Empty(TestUi.Answer(() => Click(lm, "btnExport"), DialogResult.OK, form => Pick(lm.sdlgSaveLogFile, form, path)));
+                Assert.Single(TestUi.Answer(() => Click(lm, "btnExport"), DialogResult.Yes, form => Pick(lm.sdlgSaveLogFile, form, path)));
             });
             string[] lines = File.ReadAllLines(path);
             File.Delete(path);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -47,6 +48,14 @@ namespace NetDvr.Tests
             Press(panel);
             Channel channel = panel.Tag;
             Assert.True(channel.GetPlay());
+
+            // The selected panel and the window's frame paint their borders.
+            foreach (Control bordered in new Control[] { panel, LogManagerTests.Get<Control>(player, "bpnlPlayer1") })
+            {
+                Bitmap shown = new Bitmap(bordered.Width, bordered.Height);
+                bordered.DrawToBitmap(shown, new Rectangle(Point.Empty, bordered.Size));
+                Assert.Equal(((Color)bordered.GetType().GetProperty("BorderColor").GetValue(bordered, null)).ToArgb(), shown.GetPixel(0, 0).ToArgb());
+            }
 
             Click("btnPlayOrPause");
             Assert.Equal(2, channel.GetSpeed());
@@ -130,6 +139,13 @@ namespace NetDvr.Tests
             Click("btnAudio");
             Assert.False(channels[0].GetVOX());
             Assert.True(channels[1].GetVOX());
+
+            // Dragging another panel's slider holds only that panel's timer.
+            Panel(3).sdrPlan.OnMouseDown(new ValueEventArgs(10));
+            Assert.False(Panel(3).tmrPlay.Enabled);
+            Assert.True(Panel(4).tmrPlay.Enabled);
+            Panel(3).sdrPlan.OnMouseUp(new ValueEventArgs(10));
+            Assert.True(Panel(3).tmrPlay.Enabled);
 
             player.Close();
             Assert.All(channels, channel => Assert.Equal(0, DvrVideo.taldarenDispIsPlay(channel.GetHandle())));

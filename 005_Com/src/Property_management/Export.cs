@@ -31,17 +31,16 @@ namespace Property_management
             if (dialogResult == DialogResult.OK)//选择的CSV文件保存路径
             {
                 string CSVFilePath = saveFileDialog.FileName;//获取导出文件的全路径
-                // Append mode means picking an existing file adds another header and rows below
-                // its old content.
-                StreamWriter streamWriter = new StreamWriter(CSVFilePath, true, System.Text.Encoding.Default);//设置编码类型
+                // An existing file that was picked is replaced, not appended to.
+                StreamWriter streamWriter = new StreamWriter(CSVFilePath, false, System.Text.Encoding.Default);//设置编码类型
                 BindingSource bindingSource = DataGridView.DataSource as BindingSource;
                 if (bindingSource != null)
                 {
                     List<Log> logList = bindingSource.DataSource as List<Log>;
                     if (logList != null)
                     {
-                        // An empty list produces no rows, but an existing file is still opened and
-                        // closed.
+                        // An empty list produces no rows, but the file is still opened and closed,
+                        // which leaves a picked existing file empty.
                         if (logList.Count == 0)
                         {
                             streamWriter.Close();

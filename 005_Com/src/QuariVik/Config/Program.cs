@@ -20,7 +20,7 @@ namespace Com.QuariVik.Config
         [STAThread]
         static void Main()
         {
-            // Only one copy may run; when another process with the same name is found, no settings
+            // Only one copy may run; when another process runs the same program file, no settings
             // are loaded and that copy's window is shown instead.
             Process instance = RunningInstance();
             if (instance == null)
@@ -128,8 +128,8 @@ namespace Com.QuariVik.Config
                 if (process.Id != current.Id)
                 {
                     string exeNamespace = Assembly.GetExecutingAssembly().Location;
-                    MessageBox.Show(exeNamespace);
-                    if (exeNamespace.Replace("/", @"\") == current.MainModule.FileName)
+                    Debug.WriteLine(exeNamespace);
+                    if (exeNamespace.Replace("/", @"\") == process.MainModule.FileName)
                     {
                         return process;
                     }

@@ -160,7 +160,7 @@ namespace Com.Taldaren.NetDvr.Forms
             {
                 lblAccRealName.Text = AccountHandler.Account.RealName;
                 lblAccSex.Text = Convert.ToBoolean(AccountHandler.Account.Sex) ? QuariVik.Male : QuariVik.Female;
-                lblAccAge.Text = (DateTime.Now.Year - (int)AccountHandler.Account.Birthday.Year).ToString();
+                lblAccAge.Text = (DateTime.Now.Year - (int)AccountHandler.Account.Birthday.Year - (DateTime.Today < AccountHandler.Account.Birthday.Date.AddYears(DateTime.Now.Year - AccountHandler.Account.Birthday.Year) ? 1 : 0)).ToString();
                 lblAccDepict.Text = AccountHandler.Account.Depict;
             }
             for (int i = 0; i < ateHoldPop.Nodes.Count; i++)
@@ -543,13 +543,13 @@ namespace Com.Taldaren.NetDvr.Forms
                 if (popedom != null)
                 {
                     string handle = popedom.Handle.Substring(0, 2);
-                    Node root = ateWithPop.FindNodeByName("ndW" + handle);
-                    root.Nodes.Add(node);
                     if (ateRoles.SelectedNode == null)
                     {
                         MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                         return;
                     }
+                    Node root = ateWithPop.FindNodeByName("ndW" + handle);
+                    root.Nodes.Add(node);
                     Role role = ateRoles.SelectedNode.Tag as Role;
                     OleDbService<RolePopedom>.Insert(new RolePopedom(role, popedom));
                     if (AccountHandler.Account.Role.RoleId == role.RoleId)
@@ -577,6 +577,11 @@ namespace Com.Taldaren.NetDvr.Forms
                 if (popedom != null)
                 {
                     string handle = popedom.Handle.Substring(0, 2);
+                    if (ateRoles.SelectedNode == null)
+                    {
+                        MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
+                        return;
+                    }
                     Node root = ateWithoutPop.FindNodeByName("ndWO" + handle);
                     root.Nodes.Add(node);
                     Role role = ateRoles.SelectedNode.Tag as Role;

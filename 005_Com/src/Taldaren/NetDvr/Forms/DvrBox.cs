@@ -294,7 +294,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.cboTeamList.DataSource = DBConn.OleDb.OleDbService<Team>.FindAll();
             if (DvrManager.UPD.Equals(dvrManager.token))
             {
-                if (dvrManager.dvwTeam.SelectedRows.Count > 0)
+                if (dvrManager.dvwDvr.SelectedRows.Count > 0)
                 {
                     this.btnUpdate.BringToFront();
                     dvr = dvrManager.dvwDvr.SelectedRows[0].DataBoundItem as Dvr;
@@ -336,7 +336,8 @@ namespace Com.Taldaren.NetDvr.Forms
             {
                 if (e.KeyChar != 8)
                 {
-                    int port = int.Parse(this.txtPort.Text + e.KeyChar);
+                    int port;
+                    int.TryParse(this.txtPort.Text.Remove(this.txtPort.SelectionStart, this.txtPort.SelectionLength).Insert(this.txtPort.SelectionStart, e.KeyChar.ToString()), out port);
                     if (port > 65535)
                     {
                         this.txtPort.Text = "65535";
@@ -379,7 +380,7 @@ namespace Com.Taldaren.NetDvr.Forms
             }
 
             if ("".Equals(this.txtName.Text.Trim())         //名称字段为空判定
-                || "".Equals(this.txtPort.Text.Trim())      //端口字段为空判定
+                || !int.TryParse(this.txtPort.Text.Trim(), out _)      //端口字段为空或非数字判定
                 || "".Equals(this.txtPwd.Text))             //密码字段为空判定
             {
                 MessageBox.Show(Common.Properties.QuariVik.NullContent, Common.Properties.QuariVik.Clue);
@@ -440,10 +441,10 @@ namespace Com.Taldaren.NetDvr.Forms
                     MessageBox.Show(Common.Properties.QuariVik.NullContent, Common.Properties.QuariVik.Clue);
                     return;
                 }
-                ip = txtDomain.Text;
+                ip = txtDomain.Text.Trim();
             }
 
-            if ("".Equals(this.txtName.Text.Trim()) || "".Equals(this.txtPort.Text.Trim()) || "".Equals(this.txtPwd.Text))
+            if ("".Equals(this.txtName.Text.Trim()) || !int.TryParse(this.txtPort.Text.Trim(), out _) || "".Equals(this.txtPwd.Text))
             {
                 MessageBox.Show(Common.Properties.QuariVik.NullContent, Common.Properties.QuariVik.Clue);
                 return;

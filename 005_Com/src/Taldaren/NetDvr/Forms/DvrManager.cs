@@ -96,6 +96,8 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void cmnuDvwControl_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // The menu key opens the menu with no grid pressed, so the grid it opened on counts.
+            this.dataGridView = this.cmnuDvwControl.SourceControl as DataGridView ?? this.dataGridView;
             if (this.dataGridView.SelectedRows.Count == 0)
             {
                 this.tmnuUpdate.Enabled = false;
@@ -226,10 +228,9 @@ namespace Com.Taldaren.NetDvr.Forms
                         {
                             if (this.dvwTeam.SelectedRows.Count > 0)
                             {
-                                // A group is deleted only while the recorder grid shows no rows.
-                                // That grid holds whatever was last loaded into it: a clicked
-                                // group's recorders, a name search or the full list.
-                                if (this.dvwDvr.Rows.Count == 0)
+                                // A group is deleted only while it owns no recorders in the
+                                // database, whatever the recorder grid shows.
+                                if (OleDbService<Dvr>.FindByEntity(new Dvr(this.dvwTeam.SelectedRows[0].DataBoundItem as Team)).Count == 0)
                                 {
                                     // The database row goes first, then the main window's tree
                                     // node, then the group list is reloaded so the deleted group
@@ -285,7 +286,7 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             if (msg.Msg == 0x112)
             {
-                if (msg.WParam.ToInt32() == 0xF060)//如果点击关闭
+                if ((msg.WParam.ToInt32() & 0xFFF0) == 0xF060)//如果点击关闭
                 {
                     return;
                 }

@@ -220,10 +220,11 @@ namespace Com.Taldaren.NetDvr.Forms
                 if (System.Windows.Forms.MessageBox.Show(QuariVik.QueryLog, QuariVik.Clue, MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     // Restores the last paged choice after the user declines. This re-raises
-                    // SelectedIndexChanged, which reruns a paged query with that size.
-                    cboItemNum.SelectedIndex = index;
+                    // SelectedIndexChanged, which reruns a paged query with that size, so the form
+                    // is re-enabled first and that query disables it until it ends.
                     Enabled = true;
                     pbrLogQuery.Visible = false;                    
+                    cboItemNum.SelectedIndex = index;
                     return;
                 }
                 // Loading everything has no pages, so the paging buttons are off until a paged

@@ -711,9 +711,9 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void slider_MouseDown(object sender, ValueEventArgs e)
         {
-            // The play timer is paused while the slider is held, so it does not move the slider
-            // during the drag. MouseUp turns it back on.
-            this.selectPanel.tmrPlay.Enabled = false;
+            // The play timer of the slider's own panel is paused while the slider is held, so it
+            // does not move the slider during the drag. MouseUp turns it back on.
+            ((sender as Slider).Parent as PlayPanel).tmrPlay.Enabled = false;
         }
 
         private void slider_MouseUp(object sender, ValueEventArgs e)

@@ -23,7 +23,8 @@ namespace Com.Taldaren.NetDvr.Handler
         public static BackupFileInfo BackupDvrFile(BackupFileInfo backupFileInfo)
         {
             // Each backup gets its own display handle; only a positive value is usable, and on
-            // failure the input object is returned unchanged with IsNowBackup still false.
+            // failure it is released and the input object is returned unchanged with IsNowBackup
+            // still false.
             int handle = DvrInit.taldarenDispNwInit();
             if (handle > 0)
             {
@@ -53,6 +54,10 @@ namespace Com.Taldaren.NetDvr.Handler
                     {
                         MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                     }
+                }
+                if (!backupFileInfo.IsNowBackup)
+                {
+                    DvrInit.taldarenDispDeInit(handle);
                 }
             }
             return backupFileInfo;

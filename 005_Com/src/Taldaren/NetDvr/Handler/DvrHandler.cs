@@ -89,8 +89,7 @@ namespace Com.Taldaren.NetDvr.Handler
                     if (channelNames != null)
                     {
                         // The recorder handle is stored only once channel names were read; if they
-                        // fail, the login stays open while the handle is not recorded on the
-                        // recorder.
+                        // fail, the fresh login is closed and released below.
                         dvr.SetHandle(handle);
                         // The loop stops one short of the array because the split in
                         // GetChannelNames asks for count + 1 pieces and the last piece holds the
@@ -107,6 +106,11 @@ namespace Com.Taldaren.NetDvr.Handler
                         }
                         dvr.Channels = channels;
 
+                    }
+                    else
+                    {
+                        DvrNet.taldarenDispNetLogout(handle);
+                        DvrInit.taldarenDispDeInit(handle);
                     }
                 }
                 else
@@ -236,6 +240,11 @@ namespace Com.Taldaren.NetDvr.Handler
             foreach (Channel channel in dvr.Channels)
             {
                 DvrHandler.NetDisconnect(channel);
+                // A channel that is not playing still holds the handle bound to it at login.
+                if (channel.GetHandle() != 0 && DvrHandler.NetDisconnect(channel.GetHandle()))
+                {
+                    channel.SetHandle(0);
+                }
             }
             // The recorder's own handle is closed only after all its channels, since the channel
             // handles were bound to it at login.

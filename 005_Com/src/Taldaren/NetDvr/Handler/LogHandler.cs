@@ -193,9 +193,8 @@ namespace Com.Taldaren.NetDvr.Handler
         public void SaveLogFile()
         {
             string path = logManager.sdlgSaveLogFile.FileName;
-            // Opening with append set to true means saving to an existing file adds a new header
-            // and rows after its old content instead of replacing it.
-            System.IO.StreamWriter sw = new System.IO.StreamWriter(path, true, System.Text.Encoding.Default);
+            // Saving to an existing file replaces its old content.
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(path, false, System.Text.Encoding.Default);
             string title = logManager.dvwLog.Columns["LogMakeTime"].HeaderText + "," +
                 logManager.dvwLog.Columns["LogEvent"].HeaderText + "," +
                 logManager.dvwLog.Columns["LogUsername"].HeaderText;

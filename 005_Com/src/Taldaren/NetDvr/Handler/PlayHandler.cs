@@ -23,8 +23,8 @@ namespace Com.Taldaren.NetDvr.Handler
         public static Channel PlayFile(DvrFile dvrFile, bool isStartEnd)
         {
             Channel channel = new Channel();
-            // Each playback opens its own handle; if any step fails, the returned Channel is fresh
-            // and not playing.
+            // Each playback opens its own handle; if any step fails, the handle is released and the
+            // returned Channel is fresh and not playing.
             int handle = DvrInit.taldarenDispNwInit();
             if (handle > 0)
             {
@@ -48,6 +48,10 @@ namespace Com.Taldaren.NetDvr.Handler
                         channel.SetDvrFile(dvrFile);
                         PlayThread(channel);
                     }
+                }
+                if (channel.GetDvrFile() == null)
+                {
+                    DvrInit.taldarenDispDeInit(handle);
                 }
             }
             return channel;
@@ -80,6 +84,10 @@ namespace Com.Taldaren.NetDvr.Handler
                         channel.SetDvrFile(dvrFile);
                         PlayThread(channel);
                     }
+                }
+                if (channel.GetDvrFile() == null)
+                {
+                    DvrInit.taldarenDispDeInit(handle);
                 }
             }
             return channel;
@@ -152,6 +160,10 @@ namespace Com.Taldaren.NetDvr.Handler
                         });
                     }
                     ThreadPool.QueueUserWorkItem(callBack);
+                }
+                else
+                {
+                    DvrInit.taldarenDispDeInit(handle);
                 }
             }
             return channel;
