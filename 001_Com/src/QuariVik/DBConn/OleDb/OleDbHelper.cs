@@ -133,6 +133,7 @@ namespace Com.QuariVik.DBConn.OleDb {
             String updateTsql = "UPDATE [" + tableName + "] SET ";
             String whereIdTsql = "";
             Object whereIdObj = null;
+            String idName = GetIdName(entityType);
             ArrayList param = new ArrayList();
             foreach (PropertyInfo property in entityType.GetProperties()) {
                 String strProperty = property.Name;
@@ -140,7 +141,7 @@ namespace Com.QuariVik.DBConn.OleDb {
                 if (objProperty != null && !objProperty.GetType().IsGenericType) {
                     // The key GetIdName names is the WHERE key; any other Id property is written
                     // like the rest. With no key, the statement ends in "WHERE [] = @".
-                    if (strProperty.Equals(GetIdName(entityType))) {
+                    if (strProperty.Equals(idName)) {
                         whereIdTsql = strProperty;
                         whereIdObj = objProperty;
                     } else {
