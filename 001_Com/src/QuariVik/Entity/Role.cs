@@ -156,8 +156,7 @@ namespace Com.QuariVik.Entity
             }
             else
             {
-                bool _Equals = RoleId.Equals(role.RoleId);
-                return _Equals;
+                return RoleId.Equals(role.RoleId);
             }
         }
 
