@@ -16,7 +16,7 @@ namespace Com.Taldaren.NetDvr.DispLinker
         public static IntPtr GetFileIconIntPtr(string p_Path)
         {
             const uint p_StandAttribute = 0;
-            const uint p_StandFlag = 0x110;
+            const uint p_StandFlag = (uint)(SHGFI.SHGFI_ICON | SHGFI.SHGFI_USEFILEATTRIBUTES);
             SHFILEINFO p_SHFileInfo = new SHFILEINFO();
             int p_ShInfoSize = Marshal.SizeOf(p_SHFileInfo);
             IntPtr p_Info = Win32.SHGetFileInfo(p_Path, p_StandAttribute, ref p_SHFileInfo, (uint)p_ShInfoSize, p_StandFlag);
@@ -33,7 +33,7 @@ namespace Com.Taldaren.NetDvr.DispLinker
         public static IntPtr GetDirectoryIconIntPtr()
         {
             const uint p_StandAttribute = 0;
-            const uint p_StandFlag = 0x100;
+            const uint p_StandFlag = (uint)SHGFI.SHGFI_ICON;
             SHFILEINFO p_SHFileinfo = new SHFILEINFO();
             IntPtr p_Info = Win32.SHGetFileInfo("", p_StandAttribute, ref p_SHFileinfo, (uint)Marshal.SizeOf(p_SHFileinfo), p_StandFlag);
             if (p_Info.Equals(IntPtr.Zero))
