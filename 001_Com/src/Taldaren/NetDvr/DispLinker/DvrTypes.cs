@@ -71,10 +71,6 @@ namespace Com.Taldaren.NetDvr.DispLinker
         shgfi_typename = 0x000000400,     // get type name
         shgfi_attributes = 0x000000800,     // get attributes
         shgfi_iconlocation = 0x000001000,     // get icon location
-        /// <summary>
-        /// Several of these share bits with the size flags lower down, so combine only flags that
-        /// fit the request.
-        /// </summary>
         shgfi_exetype = 0x000002000,     // return exe type
         shgfi_sysiconindex = 0x000004000,     // get system icon index
         shgfi_linkoverlay = 0x000008000,     // put a link overlay on icon
