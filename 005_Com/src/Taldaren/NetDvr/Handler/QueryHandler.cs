@@ -1,5 +1,6 @@
 namespace Com.Taldaren.NetDvr.Handler
 {
+    using Com.QuariVik.Config;
     using Com.QuariVik.Entity;
     using Com.QuariVik.Util;
     using Com.Taldaren.NetDvr.DispLinker;
@@ -129,7 +130,7 @@ namespace Com.Taldaren.NetDvr.Handler
                     DateTime time2 = time + span;
                     // Recorders at version 5999 (TALDAREN1700) or below label a record by its channel
                     // count. Later versions label it by a single channel number.
-                    if (dvr.GetVersion() <= 5999)
+                    if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
                         str = string.Format(Com.QuariVik.Properties.QuariVik.AllChannel, DvrUtil.GetChannelCount(poChanInfo[i]));
                         // A record is kept if it overlaps the requested window at all. The check
@@ -183,7 +184,7 @@ namespace Com.Taldaren.NetDvr.Handler
                 }
                 for (int i = 0; i < num; i++)
                 {
-                    if (dvr.GetVersion() <= 5999)
+                    if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
                         num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     }
@@ -203,7 +204,7 @@ namespace Com.Taldaren.NetDvr.Handler
                 }
                 for (int j = 0; j < queryCount; j++)
                 {
-                    if (dvr.GetVersion() <= 5999)
+                    if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
                         num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     }
@@ -252,7 +253,7 @@ namespace Com.Taldaren.NetDvr.Handler
                 {
                     for (int k = 0; k < (queryCount - 1); k++)
                     {
-                        if (dvr.GetVersion() <= 5999)
+                        if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                         {
                             num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                         }
@@ -275,7 +276,7 @@ namespace Com.Taldaren.NetDvr.Handler
                 }
                 for (int i = 0; i < queryCount; i++)
                 {
-                    if (dvr.GetVersion() <= 5999)
+                    if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
                         num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                     }
@@ -317,7 +318,7 @@ namespace Com.Taldaren.NetDvr.Handler
             nowPage = 0;
             QueryHandler.startTime = startTime;
             QueryHandler.endTime = endTime;
-            if (dvr.GetVersion() <= 5999)
+            if (dvr.GetVersion() <= AppConst.TALDAREN1700)
             {
                 return QueryDvrFileVersion5(recType, chanInfo, cardTrade, cardId);
             }
