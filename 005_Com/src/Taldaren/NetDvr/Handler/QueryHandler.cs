@@ -115,19 +115,19 @@ namespace Com.Taldaren.NetDvr.Handler
         public static List<DvrFile> GetDvrFileList()
         {
             List<DvrFile> list = new List<DvrFile>();
-            int num = DvrVideo.taldarenDispFileListGetResultExt(dvr.GetHandle(), ref poStartNo, poRecType, poStartTime, poTimeLen, poSize, poChanInfo, poRecId);
-            if (num > 0)
+            int count = DvrVideo.taldarenDispFileListGetResultExt(dvr.GetHandle(), ref poStartNo, poRecType, poStartTime, poTimeLen, poSize, poChanInfo, poRecId);
+            if (count > 0)
             {
                 // The cursor is stepped back once here because the loop increments it before each
                 // use. For example, a start of 21 with 3 records gives the numbers 21, 22 and 23.
                 poStartNo--;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
                     poStartNo++;
                     string str = "";
-                    DateTime time = DvrUtil.GetDateTime(poStartTime[i]);
+                    DateTime fileStart = DvrUtil.GetDateTime(poStartTime[i]);
                     TimeSpan span = DvrUtil.GetTimeSpan(poTimeLen[i]);
-                    DateTime time2 = time + span;
+                    DateTime fileEnd = fileStart + span;
                     // Recorders at version 5999 (TALDAREN1700) or below label a record by its channel
                     // count. Later versions label it by a single channel number.
                     if (dvr.GetVersion() <= AppConst.TALDAREN1700)
@@ -135,21 +135,21 @@ namespace Com.Taldaren.NetDvr.Handler
                         str = string.Format(Com.QuariVik.Properties.QuariVik.AllChannel, DvrUtil.GetChannelCount(poChanInfo[i]));
                         // A record is kept if it overlaps the requested window at all. The check
                         // is that it ends after the start and begins before the end.
-                        if (((time >= startTime) || (time2 > startTime)) && ((time < endTime) || (time2 <= endTime)))
+                        if (((fileStart >= startTime) || (fileEnd > startTime)) && ((fileStart < endTime) || (fileEnd <= endTime)))
                         {
-                            list.Add(new DvrFile(poStartNo, dvr, poRecType[i], time, time2, span, poSize[i], poChanInfo[i], str, poRecId[i]));
+                            list.Add(new DvrFile(poStartNo, dvr, poRecType[i], fileStart, fileEnd, span, poSize[i], poChanInfo[i], str, poRecId[i]));
                         }
                         continue;
                     }
                     str = string.Format(Com.QuariVik.Properties.QuariVik.THChannel, DvrUtil.GetChannelNum(poChanInfo[i]));
-                    if (((time >= startTime) || (time2 > startTime)) && ((time < endTime) || (time2 <= endTime)))
+                    if (((fileStart >= startTime) || (fileEnd > startTime)) && ((fileStart < endTime) || (fileEnd <= endTime)))
                     {
-                        list.Add(new DvrFile(poStartNo, dvr, poRecType[i], time, time2, span, poSize[i], poChanInfo[i], str, poRecId[i]));
+                        list.Add(new DvrFile(poStartNo, dvr, poRecType[i], fileStart, fileEnd, span, poSize[i], poChanInfo[i], str, poRecId[i]));
                     }
                 }
                 return list;
             }
-            if (num == 0)
+            if (count == 0)
             {
                 return list;
             }
@@ -165,8 +165,8 @@ namespace Com.Taldaren.NetDvr.Handler
             List<DvrFile> collection = new List<DvrFile>();
             if (nowPage != 1)
             {
-                int num;
-                int num3;
+                int steps;
+                int result;
                 if (isOver)
                 {
                     isOver = false;
@@ -174,30 +174,30 @@ namespace Com.Taldaren.NetDvr.Handler
                 // Before the group is loaded, the cursor is rewound to the start of the current
                 // group. For example, with queryCount 2, page 3 rewinds 0 steps and page 4 rewinds
                 // 1.
-                if ((num = nowPage % queryCount) == 0)
+                if ((steps = nowPage % queryCount) == 0)
                 {
-                    num = queryCount - 1;
+                    steps = queryCount - 1;
                 }
                 else
                 {
-                    num--;
+                    steps--;
                 }
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < steps; i++)
                 {
                     if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
-                        num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     }
                     else
                     {
-                        num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                     }
-                    if (num3 > 0)
+                    if (result > 0)
                     {
                         nowPage--;
                         continue;
                     }
-                    if (num3 < 0)
+                    if (result < 0)
                     {
                         return null;
                     }
@@ -206,13 +206,13 @@ namespace Com.Taldaren.NetDvr.Handler
                 {
                     if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
-                        num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     }
                     else
                     {
-                        num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                     }
-                    if (num3 > 0)
+                    if (result > 0)
                     {
                         List<DvrFile> dvrFileList = GetDvrFileList();
                         if (dvrFileList == null)
@@ -225,7 +225,7 @@ namespace Com.Taldaren.NetDvr.Handler
                         nowPage--;
                         continue;
                     }
-                    if (num3 == 0)
+                    if (result == 0)
                     {
                         isOver = false;
                         return collection;
@@ -245,30 +245,29 @@ namespace Com.Taldaren.NetDvr.Handler
             List<DvrFile> collection = new List<DvrFile>();
             if (!isOver)
             {
-                int num;
-                int num3;
+                int result;
                 // A partly filled group means the cursor stopped early. These steps try to move it
                 // to the end of the group before the next one is loaded.
-                if ((num = nowPage % queryCount) != 0)
+                if ((nowPage % queryCount) != 0)
                 {
                     for (int k = 0; k < (queryCount - 1); k++)
                     {
                         if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                         {
-                            num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
+                            result = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                         }
                         else
                         {
-                            num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
+                            result = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                         }
                         // Only a full batch of ten counts as a page here. A short batch still
                         // advances the cursor but does not increase nowPage.
-                        if (num3 == 10)
+                        if (result == 10)
                         {
                             nowPage++;
                             continue;
                         }
-                        if (num3 < 0)
+                        if (result < 0)
                         {
                             return null;
                         }
@@ -278,13 +277,13 @@ namespace Com.Taldaren.NetDvr.Handler
                 {
                     if (dvr.GetVersion() <= AppConst.TALDAREN1700)
                     {
-                        num3 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                     }
                     else
                     {
-                        num3 = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
+                        result = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     }
-                    if (num3 > 0)
+                    if (result > 0)
                     {
                         List<DvrFile> dvrFileList = GetDvrFileList();
                         if (dvrFileList == null)
@@ -295,7 +294,7 @@ namespace Com.Taldaren.NetDvr.Handler
                         nowPage++;
                         continue;
                     }
-                    if (num3 == 0)
+                    if (result == 0)
                     {
                         // An empty batch means no more records, so later PageDown calls return
                         // empty until a new query runs.
@@ -338,10 +337,10 @@ namespace Com.Taldaren.NetDvr.Handler
             }
             // Older recorders search backward from the end time, so later pages reach older
             // records through Prev.
-            int num2 = DvrVideo.taldarenDispFileListFind(dvr.GetHandle(), DvrUtil.GetTimeNum(endTime), recType, chanInfo, cardTrade, cardId);
+            int result = DvrVideo.taldarenDispFileListFind(dvr.GetHandle(), DvrUtil.GetTimeNum(endTime), recType, chanInfo, cardTrade, cardId);
             for (int i = 0; i < queryCount; i++)
             {
-                if (num2 > 0)
+                if (result > 0)
                 {
                     List<DvrFile> dvrFileList = GetDvrFileList();
                     if (dvrFileList == null)
@@ -356,10 +355,10 @@ namespace Com.Taldaren.NetDvr.Handler
                     {
                         break;
                     }
-                    num2 = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
+                    result = DvrVideo.taldarenDispFileListPrev(dvr.GetHandle());
                     continue;
                 }
-                if (num2 == 0)
+                if (result == 0)
                 {
                     isOver = true;
                     return collection;
@@ -373,10 +372,10 @@ namespace Com.Taldaren.NetDvr.Handler
         {
             List<DvrFile> collection = new List<DvrFile>();
             // Newer recorders search forward from the start time and page with Next.
-            int num = DvrVideo.taldarenDispFileListFind(dvr.GetHandle(), DvrUtil.GetTimeNum(startTime), recType, chanInfo, cardTrade, cardId);
+            int result = DvrVideo.taldarenDispFileListFind(dvr.GetHandle(), DvrUtil.GetTimeNum(startTime), recType, chanInfo, cardTrade, cardId);
             for (int i = 0; i < queryCount; i++)
             {
-                if (num > 0)
+                if (result > 0)
                 {
                     List<DvrFile> dvrFileList = GetDvrFileList();
                     if (dvrFileList == null)
@@ -389,10 +388,10 @@ namespace Com.Taldaren.NetDvr.Handler
                     {
                         break;
                     }
-                    num = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
+                    result = DvrVideo.taldarenDispFileListNext(dvr.GetHandle());
                     continue;
                 }
-                if (num == 0)
+                if (result == 0)
                 {
                     isOver = true;
                     return collection;
