@@ -103,11 +103,10 @@ namespace Com.Taldaren.NetDvr.Handler
                 // This loop has no sleep, so it polls the device continuously while playing.
                 while (channel.GetPlay())
                 {
-                    int plan = 0;
                     int readTime = DvrVideo.taldarenDispGetPlayedTime(channel.GetHandle());
                     // Percent of file played, so 120 s of a 600 s file gives 20; values over 100
                     // are dropped to keep the last valid position.
-                    plan = (int)(readTime / channel.GetDvrFile().TimeLen.TotalSeconds * 100);
+                    int plan = (int)(readTime / channel.GetDvrFile().TimeLen.TotalSeconds * 100);
                     if (plan <= 100)
                     {
                         channel.SetPlan(plan);
@@ -137,28 +136,24 @@ namespace Com.Taldaren.NetDvr.Handler
                 {
                     channel.SetHandle(handle);
                     channel.SetPlay(true);
-                    WaitCallback callBack = null;
-                    if (callBack == null)
+                    WaitCallback callBack = new WaitCallback((object obj) =>
                     {
-                        callBack = new WaitCallback((object obj) =>
+                        while (channel.GetPlay())
                         {
-                            while (channel.GetPlay())
+                            int plan = DvrVideo.taldarenDispFilePlayGetProg(handle);
+                            // The sleep comes before the check, so the last progress value is
+                            // at most 100 ms old when the loop ends.
+                            Thread.Sleep(100);
+                            // Ends at 100 percent unless loop play (CYC) is on, and on any
+                            // negative progress, which signals an error.
+                            if (plan >= 100 && !channel.GetCYC() || plan < 0)
                             {
-                                int plan = DvrVideo.taldarenDispFilePlayGetProg(handle);
-                                // The sleep comes before the check, so the last progress value is
-                                // at most 100 ms old when the loop ends.
-                                Thread.Sleep(100);
-                                // Ends at 100 percent unless loop play (CYC) is on, and on any
-                                // negative progress, which signals an error.
-                                if (plan >= 100 && !channel.GetCYC() || plan < 0)
-                                {
-                                    break;
-                                }
-                                channel.SetPlan(plan);
+                                break;
                             }
-                            DvrHandler.NetDisconnect(channel);
-                        });
-                    }
+                            channel.SetPlan(plan);
+                        }
+                        DvrHandler.NetDisconnect(channel);
+                    });
                     ThreadPool.QueueUserWorkItem(callBack);
                 }
                 else
