@@ -102,8 +102,8 @@ namespace Com.Taldaren.NetDvr.Handler
                     {
                         // Time left is extrapolated from wall-clock time spent: 40 s elapsed at
                         // plan 0.25 gives 40 * 0.75 / 0.25 = 120 s.
-                        int totalTime = (int)(backupFileInfo.PassTime.TotalSeconds * (1 - plan) / plan);
-                        backupFileInfo.OverTime = TimeSpan.FromSeconds(totalTime);
+                        int leftSeconds = (int)(backupFileInfo.PassTime.TotalSeconds * (1 - plan) / plan);
+                        backupFileInfo.OverTime = TimeSpan.FromSeconds(leftSeconds);
                     }
                     Thread.Sleep(500);
                 } while (readTime != uint.MaxValue);
@@ -167,23 +167,23 @@ namespace Com.Taldaren.NetDvr.Handler
         /// </summary>
         private static void BackupDiskThread(BackupDiskFile backupFileInfo, int handle)
         {
-            ThreadPool.QueueUserWorkItem(new WaitCallback(new Action<object>((object obj) =>
+            ThreadPool.QueueUserWorkItem(new WaitCallback((object obj) =>
             {
-                int readTime = 0;
+                int downloadPos = 0;
                 // Download position is read as a percentage; the loop ends once it reaches 100,
                 // after the transfer is stopped explicitly.
-                while (readTime < 100)
+                while (downloadPos < 100)
                 {
-                    readTime = HardDriveBackup.CMSNET_DISK_GetDownloadPos(handle);
-                    if (readTime == 100)
+                    downloadPos = HardDriveBackup.CMSNET_DISK_GetDownloadPos(handle);
+                    if (downloadPos == 100)
                     {
                         HardDriveBackup.CMSNET_DISK_StopGetFile(handle);
                     }
                     // Unlike the device backup, Plan here is 0 to 100 rather than 0 to 1.
-                    backupFileInfo.Plan = readTime;
+                    backupFileInfo.Plan = downloadPos;
                     Thread.Sleep(500);
                 }
-            })));
+            }));
         }
     }
 }
