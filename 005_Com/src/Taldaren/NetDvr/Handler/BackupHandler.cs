@@ -129,23 +129,23 @@ namespace Com.Taldaren.NetDvr.Handler
                 }
                 else
                 {
-                    CMSNET_DISK_TIME oTime1 = new CMSNET_DISK_TIME();
-                    oTime1.dwYear = backupFileInfo.DiskFile.StartTime.Year;
-                    oTime1.dwMonth = backupFileInfo.DiskFile.StartTime.Month;
-                    oTime1.dwDay = backupFileInfo.DiskFile.StartTime.Day;
-                    oTime1.dwHour = backupFileInfo.DiskFile.StartTime.Hour;
-                    oTime1.dwMinute = backupFileInfo.DiskFile.StartTime.Minute;
-                    oTime1.dwSecond = backupFileInfo.DiskFile.StartTime.Second;
-                    CMSNET_DISK_TIME oTime2 = new CMSNET_DISK_TIME();
-                    oTime2.dwYear = backupFileInfo.DiskFile.EndTime.Year;
-                    oTime2.dwMonth = backupFileInfo.DiskFile.EndTime.Month;
-                    oTime2.dwDay = backupFileInfo.DiskFile.EndTime.Day;
-                    oTime2.dwHour = backupFileInfo.DiskFile.EndTime.Hour;
-                    oTime2.dwMinute = backupFileInfo.DiskFile.EndTime.Minute;
-                    oTime2.dwSecond = backupFileInfo.DiskFile.EndTime.Second;
+                    CMSNET_DISK_TIME startTime = new CMSNET_DISK_TIME();
+                    startTime.dwYear = backupFileInfo.DiskFile.StartTime.Year;
+                    startTime.dwMonth = backupFileInfo.DiskFile.StartTime.Month;
+                    startTime.dwDay = backupFileInfo.DiskFile.StartTime.Day;
+                    startTime.dwHour = backupFileInfo.DiskFile.StartTime.Hour;
+                    startTime.dwMinute = backupFileInfo.DiskFile.StartTime.Minute;
+                    startTime.dwSecond = backupFileInfo.DiskFile.StartTime.Second;
+                    CMSNET_DISK_TIME stopTime = new CMSNET_DISK_TIME();
+                    stopTime.dwYear = backupFileInfo.DiskFile.EndTime.Year;
+                    stopTime.dwMonth = backupFileInfo.DiskFile.EndTime.Month;
+                    stopTime.dwDay = backupFileInfo.DiskFile.EndTime.Day;
+                    stopTime.dwHour = backupFileInfo.DiskFile.EndTime.Hour;
+                    stopTime.dwMinute = backupFileInfo.DiskFile.EndTime.Minute;
+                    stopTime.dwSecond = backupFileInfo.DiskFile.EndTime.Second;
                     // ChannelTip must parse as an integer, or int.Parse throws here before any
                     // backup starts.
-                    result = HardDriveBackup.CMSNET_DISK_GetFileByTime(handle, int.Parse(backupFileInfo.DiskFile.ChannelTip), ref oTime1, ref oTime2, backupFileInfo.Path);
+                    result = HardDriveBackup.CMSNET_DISK_GetFileByTime(handle, int.Parse(backupFileInfo.DiskFile.ChannelTip), ref startTime, ref stopTime, backupFileInfo.Path);
                 }
                 if (result)
                 {
