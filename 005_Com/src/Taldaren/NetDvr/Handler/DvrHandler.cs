@@ -25,8 +25,7 @@ namespace Com.Taldaren.NetDvr.Handler
         /// <returns></returns>
         public static int NetLogin(String ip, int port, string password)
         {
-            int handle = 0;
-            handle = DvrInit.taldarenDispNwInit();
+            int handle = DvrInit.taldarenDispNwInit();
 
             int nRet = 0;
             // A negative result means login failed; the instance is released and 0 is returned, so
@@ -345,13 +344,13 @@ namespace Com.Taldaren.NetDvr.Handler
             {
                 // The date is packed as year in the high 16 bits, month in bits 8-15 and day in
                 // the low 8; 0x07E30C1F gives the 31st day of month 12 of year 2019.
-                int year = (int)(StartDate >> 16) & 0xffff;
-                int month = (int)(StartDate >> 8) & 0xff;
-                int day = (int)(StartDate >> 0) & 0xff;
+                int year = (StartDate >> 16) & 0xffff;
+                int month = (StartDate >> 8) & 0xff;
+                int day = (StartDate >> 0) & 0xff;
 
-                int hour = (int)(StartTime >> 16) & 0xffff;
-                int minute = (int)(StartTime >> 8) & 0xff;
-                int second = (int)(StartTime >> 0) & 0xff;
+                int hour = (StartTime >> 16) & 0xffff;
+                int minute = (StartTime >> 8) & 0xff;
+                int second = (StartTime >> 0) & 0xff;
 
                 // Out-of-range fields from the device make the DateTime constructor throw.
                 return new DateTime(year, month, day, hour, minute, second);
