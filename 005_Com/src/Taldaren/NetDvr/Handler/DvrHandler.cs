@@ -338,19 +338,19 @@ namespace Com.Taldaren.NetDvr.Handler
         /// <returns></returns>
         public static DateTime GetDvrDateTime(int handle)
         {
-            int StartDate = 0 ;
-            int StartTime = 0 ;
-            if (DvrConfigure.taldarenDispPaTimeGet(handle, ref StartDate,ref StartTime) >= 0)
+            int dvrDate = 0 ;
+            int dvrTime = 0 ;
+            if (DvrConfigure.taldarenDispPaTimeGet(handle, ref dvrDate,ref dvrTime) >= 0)
             {
                 // The date is packed as year in the high 16 bits, month in bits 8-15 and day in
                 // the low 8; 0x07E30C1F gives the 31st day of month 12 of year 2019.
-                int year = (StartDate >> 16) & 0xffff;
-                int month = (StartDate >> 8) & 0xff;
-                int day = (StartDate >> 0) & 0xff;
+                int year = (dvrDate >> 16) & 0xffff;
+                int month = (dvrDate >> 8) & 0xff;
+                int day = (dvrDate >> 0) & 0xff;
 
-                int hour = (StartTime >> 16) & 0xffff;
-                int minute = (StartTime >> 8) & 0xff;
-                int second = (StartTime >> 0) & 0xff;
+                int hour = (dvrTime >> 16) & 0xffff;
+                int minute = (dvrTime >> 8) & 0xff;
+                int second = (dvrTime >> 0) & 0xff;
 
                 // Out-of-range fields from the device make the DateTime constructor throw.
                 return new DateTime(year, month, day, hour, minute, second);
