@@ -452,7 +452,6 @@ namespace Com.Taldaren.NetDvr.Logic
                 int len = this.panels.Count;
                 for (int i = 0; i < len; i++)
                 {
-                    ControlToThread method = null;
                     // The cast assumes every panel is a ScenePanel. panel.Tag is read as a
                     // channel, so it must never be null here.
                     ScenePanel panel = this.panels[i] as ScenePanel;
@@ -463,28 +462,24 @@ namespace Com.Taldaren.NetDvr.Logic
                     {
                         if (PlayHandler.RealPlay(channel))
                         {
-                            if (method == null)
+                            main.Invoke(new ControlToThread(() =>
                             {
-                                method = new ControlToThread(() =>
+                                // Binds the video handle to the panel window and updates the
+                                // tree on the UI thread, because panel.Handle and the tree
+                                // belong to that thread.
+                                DvrVideo.taldarenDispNwSetWndVideo(channel.GetHandle(), panel.Handle);
+                                panel.Tag = channel;
+                                // The path team ID, recorder ID, channel number matches the
+                                // Name keys set when the tree was built. The indexers return
+                                // null for a missing key, so a missing team or recorder node
+                                // throws before the null check.
+                                TreeNode tempTreeNode = this.main.tvwServers.Nodes[channel.Dvr.Team.TeamId.ToString()].Nodes[channel.Dvr.DvrId.ToString()].Nodes[channel.Number.ToString()];
+                                if (tempTreeNode != null)
                                 {
-                                    // Binds the video handle to the panel window and updates the
-                                    // tree on the UI thread, because panel.Handle and the tree
-                                    // belong to that thread.
-                                    DvrVideo.taldarenDispNwSetWndVideo(channel.GetHandle(), panel.Handle);
-                                    panel.Tag = channel;
-                                    // The path team ID, recorder ID, channel number matches the
-                                    // Name keys set when the tree was built. The indexers return
-                                    // null for a missing key, so a missing team or recorder node
-                                    // throws before the null check.
-                                    TreeNode tempTreeNode = this.main.tvwServers.Nodes[channel.Dvr.Team.TeamId.ToString()].Nodes[channel.Dvr.DvrId.ToString()].Nodes[channel.Number.ToString()];
-                                    if (tempTreeNode != null)
-                                    {
-                                        tempTreeNode.ImageKey = "vidicon3";
-                                        tempTreeNode.SelectedImageKey = "vidicon3";
-                                    }
-                                });
-                            }
-                            main.Invoke(method);
+                                    tempTreeNode.ImageKey = "vidicon3";
+                                    tempTreeNode.SelectedImageKey = "vidicon3";
+                                }
+                            }));
                         }
                         break;
                     }
@@ -620,26 +615,21 @@ namespace Com.Taldaren.NetDvr.Logic
         /// <param name="channel"></param>
         public void StopPlay(Channel channel)
         {
-            ControlToThread method = null;
             // Only playing channels are stopped, and the icon goes back to connected only when
             // PlayHandler.PlayStop reports success.
             if (channel.GetPlay())
             {
                 if (PlayHandler.PlayStop(channel))
                 {
-                    if (method == null)
+                    main.Invoke(new ControlToThread(() =>
                     {
-                        method = new ControlToThread(() =>
+                        TreeNode tempTreeNode = this.main.tvwServers.Nodes[channel.Dvr.Team.TeamId.ToString()].Nodes[channel.Dvr.DvrId.ToString()].Nodes[channel.Number.ToString()];
+                        if (tempTreeNode != null)
                         {
-                            TreeNode tempTreeNode = this.main.tvwServers.Nodes[channel.Dvr.Team.TeamId.ToString()].Nodes[channel.Dvr.DvrId.ToString()].Nodes[channel.Number.ToString()];
-                            if (tempTreeNode != null)
-                            {
-                                tempTreeNode.ImageKey = "vidicon1";
-                                tempTreeNode.SelectedImageKey = "vidicon1";
-                            }
-                        });
-                    }
-                    main.Invoke(method);
+                            tempTreeNode.ImageKey = "vidicon1";
+                            tempTreeNode.SelectedImageKey = "vidicon1";
+                        }
+                    }));
                 }
             }
         }
