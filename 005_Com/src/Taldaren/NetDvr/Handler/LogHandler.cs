@@ -37,8 +37,6 @@ namespace Com.Taldaren.NetDvr.Handler
 
         public List<Log> FindDvrLogs(int opType, int fuType)
         {
-            List<Log> logs = new List<Log>();
-
             // A new buffer of Size entries is made for each call, and the native call is told the
             // same size so it never writes past the arrays. A Size of zero gives empty arrays.
             logField = new LogField(size);
