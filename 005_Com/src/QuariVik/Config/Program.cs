@@ -127,9 +127,9 @@ namespace Com.QuariVik.Config
                 // The current process also matches by name and is skipped.
                 if (process.Id != current.Id)
                 {
-                    string exeNamespace = Assembly.GetExecutingAssembly().Location;
-                    Debug.WriteLine(exeNamespace);
-                    if (exeNamespace.Replace("/", @"\") == process.MainModule.FileName)
+                    string exePath = Assembly.GetExecutingAssembly().Location;
+                    Debug.WriteLine(exePath);
+                    if (exePath.Replace("/", @"\") == process.MainModule.FileName)
                     {
                         return process;
                     }
