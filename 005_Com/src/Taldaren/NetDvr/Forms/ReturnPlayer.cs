@@ -546,13 +546,13 @@ namespace Com.Taldaren.NetDvr.Forms
                     // Panel names are "playPanel" plus a digit, so removing the first nine
                     // characters leaves the slot number. Slots wrap from 4 back to 1. For example,
                     // with playPanel3 selected and three files, the files go to panels 3, 4 and 1.
-                    int num = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
-                    num += i;
-                    if (num > 4)
+                    int panelNo = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
+                    panelNo += i;
+                    if (panelNo > 4)
                     {
-                        num -= 4;
+                        panelNo -= 4;
                     }
-                    playPanel = this.pnlPlayers.Controls["playPanel" + num] as PlayPanel;
+                    playPanel = this.pnlPlayers.Controls["playPanel" + panelNo] as PlayPanel;
                 }
                 // Here the new file is opened before the panel's old channel is stopped. The menu
                 // open path stops the old channel first.
@@ -599,13 +599,13 @@ namespace Com.Taldaren.NetDvr.Forms
                     }
                     else
                     {
-                        int num = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
-                        num += i;
-                        if (num > 4)
+                        int panelNo = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
+                        panelNo += i;
+                        if (panelNo > 4)
                         {
-                            num -= 4;
+                            panelNo -= 4;
                         }
-                        playPanel = this.pnlPlayers.Controls["playPanel" + num] as PlayPanel;
+                        playPanel = this.pnlPlayers.Controls["playPanel" + panelNo] as PlayPanel;
                     }
                     // The old channel is stopped before the new file is opened into this panel.
                     if (playPanel.Tag.GetPlay())
@@ -696,8 +696,8 @@ namespace Com.Taldaren.NetDvr.Forms
                 // checked. This would throw if a non-numeric Tag were added.
                 foreach (ToolStripMenuItem toolStripMenuItem in this.tmnuSpeed.DropDownItems)
                 {
-                    int num2 = Convert.ToInt32(toolStripMenuItem.Tag);
-                    if (speed == num2)
+                    int itemSpeed = Convert.ToInt32(toolStripMenuItem.Tag);
+                    if (speed == itemSpeed)
                     {
                         toolStripMenuItem.Checked = true;
                     }
@@ -744,8 +744,8 @@ namespace Com.Taldaren.NetDvr.Forms
                     // TotalSeconds is cast to int before multiplying, so the arithmetic is integer
                     // and truncates. For example, TimeLen of 601 s and Value 33 gives 601 * 33 /
                     // 100 = 198 s after StartTime.
-                    int num = (int)this.selectChannel.GetDvrFile().TimeLen.TotalSeconds * e.Value / 100;
-                    DateTime time = this.selectChannel.GetDvrFile().StartTime + DvrUtil.GetTimeSpan(num);
+                    int seconds = (int)this.selectChannel.GetDvrFile().TimeLen.TotalSeconds * e.Value / 100;
+                    DateTime time = this.selectChannel.GetDvrFile().StartTime + DvrUtil.GetTimeSpan(seconds);
                     DvrVideo.taldarenDispSeekByTime(this.selectChannel.GetHandle(), DvrUtil.GetTimeNum(time));
                 }
             }
@@ -769,13 +769,13 @@ namespace Com.Taldaren.NetDvr.Forms
                 }
                 else
                 {
-                    int num = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
-                    num += i;
-                    if (num > 4)
+                    int panelNo = Convert.ToInt32(this.selectPanel.Name.Remove(0, 9));
+                    panelNo += i;
+                    if (panelNo > 4)
                     {
-                        num -= 4;
+                        panelNo -= 4;
                     }
-                    playPanel = this.pnlPlayers.Controls["playPanel" + num] as PlayPanel;
+                    playPanel = this.pnlPlayers.Controls["playPanel" + panelNo] as PlayPanel;
                 }
                 if (playPanel.Tag.GetPlay())
                 {
@@ -796,25 +796,25 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void ReturnPlayer_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Channel channel = this.playPanel1.Tag;
-            if (channel.GetPlay())
-            {
-              PlayHandler.PlayStop(channel);
-            }
-            Channel channel1 = this.playPanel2.Tag;
+            Channel channel1 = this.playPanel1.Tag;
             if (channel1.GetPlay())
             {
-                PlayHandler.PlayStop(channel1);
+              PlayHandler.PlayStop(channel1);
             }
-            Channel channel2 = this.playPanel3.Tag;
+            Channel channel2 = this.playPanel2.Tag;
             if (channel2.GetPlay())
             {
                 PlayHandler.PlayStop(channel2);
             }
-            Channel channel3 = this.playPanel4.Tag;
+            Channel channel3 = this.playPanel3.Tag;
             if (channel3.GetPlay())
             {
-               PlayHandler.PlayStop(channel3);
+                PlayHandler.PlayStop(channel3);
+            }
+            Channel channel4 = this.playPanel4.Tag;
+            if (channel4.GetPlay())
+            {
+               PlayHandler.PlayStop(channel4);
             }
         }
 
