@@ -120,52 +120,52 @@ namespace Com.Taldaren.NetDvr.Forms
                 // other current speed, such as paused or fast, falls through to 5.
                 switch (this.selectChannel.GetSpeed())
                 {
-                    case 1:
+                    case AppConst.PLAYCTL_PLAY_1:
                         // The stored speed and label change only after the native call succeeds.
                         // On failure both keep their previous values.
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 5) < 0)
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF2_5) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×0.5";
-                        this.selectChannel.SetSpeed(5);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_SF2_5);
                         return;
-                    case 5:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 4) < 0)
+                    case AppConst.PLAYCTL_SF2_5:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF4_4) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×0.25";
-                        this.selectChannel.SetSpeed(4);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_SF4_4);
                         return;
-                    case 4:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 3) < 0)
+                    case AppConst.PLAYCTL_SF4_4:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF8_3) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×0.125";
-                        this.selectChannel.SetSpeed(3);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_SF8_3);
                         return;
-                    case 3:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 1) < 0)
+                    case AppConst.PLAYCTL_SF8_3:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_PLAY_1) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "";
-                        this.selectChannel.SetSpeed(1);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_PLAY_1);
                         return;
                 }
-                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 5) < 0)
+                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF2_5) < 0)
                 {
                     MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                     return;
                 }
                 this.selectPanel.lblSpeed.Text = "×0.5";
-                this.selectChannel.SetSpeed(5);
+                this.selectChannel.SetSpeed(AppConst.PLAYCTL_SF2_5);
             }
         }
 
@@ -175,23 +175,23 @@ namespace Com.Taldaren.NetDvr.Forms
             {
                 // Code 2 is pause. Any speed other than 2 pauses, and a paused channel resumes at
                 // normal speed 1.
-                if (this.selectChannel.GetSpeed() != 2)
+                if (this.selectChannel.GetSpeed() != AppConst.PLAYCTL_STEP_2)
                 {
-                    if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 2) < 0)
+                    if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_STEP_2) < 0)
                     {
                         MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                         return;
                     }
                     this.selectPanel.lblSpeed.Text = "PAUSE";
-                    this.selectChannel.SetSpeed(2);
+                    this.selectChannel.SetSpeed(AppConst.PLAYCTL_STEP_2);
                     return;
                 }
-                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 1) < 0)
+                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_PLAY_1) < 0)
                 {
                     MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                     return;
                 }
-                this.selectChannel.SetSpeed(1);
+                this.selectChannel.SetSpeed(AppConst.PLAYCTL_PLAY_1);
             }
         }
 
@@ -203,59 +203,59 @@ namespace Com.Taldaren.NetDvr.Forms
                 // Slow or paused speeds fall through to 6.
                 switch (this.selectChannel.GetSpeed())
                 {
-                    case 1:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 6) < 0)
+                    case AppConst.PLAYCTL_PLAY_1:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF2_6) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×2";
-                        this.selectChannel.SetSpeed(6);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_FF2_6);
                         return;
-                    case 6:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 7) < 0)
+                    case AppConst.PLAYCTL_FF2_6:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF4_7) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×4";
-                        this.selectChannel.SetSpeed(7);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_FF4_7);
                         return;
-                    case 7:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 8) < 0)
+                    case AppConst.PLAYCTL_FF4_7:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF8_8) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×8";
-                        this.selectChannel.SetSpeed(8);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_FF8_8);
                         return;
-                    case 8:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 9) < 0)
+                    case AppConst.PLAYCTL_FF8_8:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FFSKIP_9) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "×32";
-                        this.selectChannel.SetSpeed(9);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_FFSKIP_9);
                         return;
-                    case 9:
-                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 1) < 0)
+                    case AppConst.PLAYCTL_FFSKIP_9:
+                        if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_PLAY_1) < 0)
                         {
                             MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                             return;
                         }
                         this.selectPanel.lblSpeed.Text = "";
-                        this.selectChannel.SetSpeed(1);
+                        this.selectChannel.SetSpeed(AppConst.PLAYCTL_PLAY_1);
                         return;
                 }
-                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 6) < 0)
+                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF2_6) < 0)
                 {
                     MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                     return;
                 }
                 this.selectPanel.lblSpeed.Text = "×2";
-                this.selectChannel.SetSpeed(6);
+                this.selectChannel.SetSpeed(AppConst.PLAYCTL_FF2_6);
             }
         }
 
@@ -273,10 +273,10 @@ namespace Com.Taldaren.NetDvr.Forms
             if (this.selectChannel != null && this.selectChannel.GetHandle() != 0)
             {
                 // This sends the same control code 2 as pause and records the channel as paused.
-                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 2) >= 0)
+                if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_STEP_2) >= 0)
                 {
                     this.selectPanel.lblSpeed.Text = "PAUSE";
-                    this.selectChannel.SetSpeed(2);
+                    this.selectChannel.SetSpeed(AppConst.PLAYCTL_STEP_2);
                     return;
                 }
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
@@ -374,89 +374,89 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             // The speed menu handlers do not check selectChannel for null. The menu is opened from
             // a panel's context menu.
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 1) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_PLAY_1) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(1);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_PLAY_1);
             this.selectPanel.lblSpeed.Text = "";
         }
 
         private void tmnuSF8_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 3) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF8_3) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(3);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_SF8_3);
             this.selectPanel.lblSpeed.Text = "×0.125";
         }
 
         private void tmnuSF4_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 4) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF4_4) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(4);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_SF4_4);
             this.selectPanel.lblSpeed.Text = "×0.25";
         }
 
         private void tmnuSF2_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 5) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_SF2_5) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(5);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_SF2_5);
             this.selectPanel.lblSpeed.Text = "×0.5";
         }
 
         private void tmnuFF2_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 6) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF2_6) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(6);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_FF2_6);
             this.selectPanel.lblSpeed.Text = "×2";
         }
 
         private void tmnuFF4_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 7) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF4_7) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(7);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_FF4_7);
             this.selectPanel.lblSpeed.Text = "×4";
         }
 
         private void tmnuFF8_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 8) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FF8_8) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(8);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_FF8_8);
             this.selectPanel.lblSpeed.Text = "×8";
         }
 
         private void tmnuFFSkip_Click(object sender, EventArgs e)
         {
-            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), 9) < 0)
+            if (DvrVideo.taldarenDispPlayCtl(this.selectChannel.GetHandle(), AppConst.PLAYCTL_FFSKIP_9) < 0)
             {
                 MessageBox.Show(QuariVik.SystemBusy, QuariVik.Warning);
                 return;
             }
-            this.selectPanel.Tag.SetSpeed(9);
+            this.selectPanel.Tag.SetSpeed(AppConst.PLAYCTL_FFSKIP_9);
             this.selectPanel.lblSpeed.Text = "×32";
         }
 
@@ -674,7 +674,7 @@ namespace Com.Taldaren.NetDvr.Forms
                     this.tmnuAudio.Enabled = true;
                 }
                 // Play shows checked only while the channel is playing and not paused (code 2).
-                if (this.selectChannel.GetSpeed() != 2 && this.selectChannel.GetPlay())
+                if (this.selectChannel.GetSpeed() != AppConst.PLAYCTL_STEP_2 && this.selectChannel.GetPlay())
                 {
                     this.tmnuPlay.Checked = true;
                 }
