@@ -59,7 +59,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void btnUPPwd_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01001"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMPU))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -113,7 +113,7 @@ namespace Com.Taldaren.NetDvr.Forms
             }
             else if (timAllAccount == e.NewTab)
             {
-                if (!AccountHandler.IsPopedom("01010"))
+                if (!AccountHandler.IsPopedom(AccountHandler.AMA))
                 {
                     tclAccount.SelectedTab = timCurrentAccount;
                     MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
@@ -125,7 +125,7 @@ namespace Com.Taldaren.NetDvr.Forms
             }
             else if (timRoleManager == e.NewTab)
             {
-                if (!AccountHandler.IsPopedom("01020"))
+                if (!AccountHandler.IsPopedom(AccountHandler.AMR))
                 {
                     tclAccount.SelectedTab = timCurrentAccount;
                     MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
@@ -261,7 +261,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void tmnuAdd_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01011"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMAA))
             {
                 MessageBox.Show(QuariVik.NoPopedom,QuariVik.Warning);
                 return;
@@ -280,7 +280,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void tmnuUpdate_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01012"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMAU))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -299,7 +299,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void tmnuDelete_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01013"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMAD))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -347,7 +347,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void tmnuAddRole_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01021"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMRA))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -363,7 +363,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void tmnuRemRole_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01023"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMRD))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -426,7 +426,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void ateRoles_CellEditEnding(object sender, CellEditEventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01022"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMRU))
             {
                 e.NewText = e.Cell.Text;
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
@@ -531,7 +531,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01022"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMRU))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -565,7 +565,7 @@ namespace Com.Taldaren.NetDvr.Forms
         /// </summary>
         private void btnRem_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("01022"))
+            if (!AccountHandler.IsPopedom(AccountHandler.AMRU))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;

@@ -167,7 +167,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("03001"))
+            if (!AccountHandler.IsPopedom(AccountHandler.DFFP))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;
@@ -210,7 +210,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
         private void btnBackup_Click(object sender, EventArgs e)
         {
-            if (!AccountHandler.IsPopedom("03002"))
+            if (!AccountHandler.IsPopedom(AccountHandler.DFFB))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;

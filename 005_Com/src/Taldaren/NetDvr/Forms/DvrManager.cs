@@ -121,7 +121,7 @@ namespace Com.Taldaren.NetDvr.Forms
                 case "dvwTeam":
                     // Group permission codes end in 1 for add, 2 for edit and 3 for delete;
                     // recorder codes use 0202 with the same endings.
-                    if (AccountHandler.IsPopedom("02011"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMTA))
                     {
                         TeamBox teamBox = new TeamBox(this);
                         // Abort counts as cancelled; any other dialog result shows the success
@@ -139,7 +139,7 @@ namespace Com.Taldaren.NetDvr.Forms
                     break;                  
                 case "dvwDvr":
 
-                    if (AccountHandler.IsPopedom("02021"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMDA))
                     {
                         // Adding a recorder needs at least one row in the group grid, which may be
                         // narrowed by a name search.
@@ -169,7 +169,7 @@ namespace Com.Taldaren.NetDvr.Forms
             switch (this.dataGridView.Name)
             {
                 case "dvwTeam":
-                    if (AccountHandler.IsPopedom("02012"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMTU))
                     {
                         if (this.dvwTeam.SelectedRows.Count > 0)
                         {
@@ -191,7 +191,7 @@ namespace Com.Taldaren.NetDvr.Forms
                     }                    
                     break;
                 case "dvwDvr":
-                    if (AccountHandler.IsPopedom("02022"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMDU))
                     {
                         if (this.dvwDvr.SelectedRows.Count > 0)
                         {
@@ -220,7 +220,7 @@ namespace Com.Taldaren.NetDvr.Forms
             switch (this.dataGridView.Name)
             {
                 case "dvwTeam":
-                    if (AccountHandler.IsPopedom("02013"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMTD))
                     {
                         // Confirmation comes before the selection check, so pressing OK with
                         // nothing selected does nothing.
@@ -254,7 +254,7 @@ namespace Com.Taldaren.NetDvr.Forms
                     }
                     break;
                 case "dvwDvr":
-                    if (AccountHandler.IsPopedom("02023"))
+                    if (AccountHandler.IsPopedom(AccountHandler.DMDD))
                     {
                         if (MessageBox.Show(QuariVik.DVRDelete, QuariVik.Clue, MessageBoxButtons.OKCancel) == DialogResult.OK)
                         {

@@ -371,7 +371,7 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             // Rights are checked before the empty-list check, so users without the right never see
             // the export dialog.
-            if (!Com.Taldaren.NetDvr.Handler.AccountHandler.IsPopedom("04001"))
+            if (!Com.Taldaren.NetDvr.Handler.AccountHandler.IsPopedom(Com.Taldaren.NetDvr.Handler.AccountHandler.LMLE))
             {
                 MessageBox.Show(QuariVik.NoPopedom, QuariVik.Warning);
                 return;

@@ -56,7 +56,7 @@ namespace Com.Taldaren.NetDvr.Forms
 			Account account2 = AccountHandler.Login(account);
 			if (account2 != null)
 			{
-				if (AccountHandler.IsPopedom("05000"))
+				if (AccountHandler.IsPopedom(AccountHandler.SL))
 				{
 					AppConfig.Config.LastLoginUserName = this.txtUsername.Text;
 					SerializeUtil.SerializeOfBit(AppConst.AppConfigName, AppConfig.Config);

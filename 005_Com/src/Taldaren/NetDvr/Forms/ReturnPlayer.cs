@@ -626,7 +626,7 @@ namespace Com.Taldaren.NetDvr.Forms
         {
             // The permission code is checked before the recorder file manager is shown. Without it
             // only a warning appears.
-            if (AccountHandler.IsPopedom("03000"))
+            if (AccountHandler.IsPopedom(AccountHandler.DF))
             {
                 // A single DvrFileManager is kept on main and recreated only after it has been
                 // disposed.
