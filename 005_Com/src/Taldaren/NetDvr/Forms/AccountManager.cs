@@ -175,16 +175,16 @@ namespace Com.Taldaren.NetDvr.Forms
                 node = new Node();
                 switch (RegeditUtil.GetLanguageValue())
                 {
-                    case "":
+                    case AppConst.LANGUAGE_DEFAULT:
                         node.Text = popedom.Name;
                         break;
-                    case "zh-CHS":
+                    case AppConst.LANGUAGE_ZH_CHS:
                         node.Text = popedom.Name_chs;
                         break;
-                    case "zh-CHT":
+                    case AppConst.LANGUAGE_ZH_CHT:
                         node.Text = popedom.Name_cht;
                         break;
-                    case "ko":
+                    case AppConst.LANGUAGE_KO:
                         node.Text = popedom.Name_ko;
                         break;
                 }
@@ -497,16 +497,16 @@ namespace Com.Taldaren.NetDvr.Forms
                     node = new Node();
                     switch (RegeditUtil.GetLanguageValue())
                     {
-                        case "":
+                        case AppConst.LANGUAGE_DEFAULT:
                             node.Text = popedom.Name;
                             break;
-                        case "zh-CHS":
+                        case AppConst.LANGUAGE_ZH_CHS:
                             node.Text = popedom.Name_chs;
                             break;
-                        case "zh-CHT":
+                        case AppConst.LANGUAGE_ZH_CHT:
                             node.Text = popedom.Name_cht;
                             break;
-                        case "ko":
+                        case AppConst.LANGUAGE_KO:
                             node.Text = popedom.Name_ko;
                             break;
                     }

@@ -47,16 +47,16 @@ namespace Com.Taldaren.NetDvr.Forms
                                 // leaves the cell empty.
                                 switch (RegeditUtil.GetLanguageValue())
                                 {
-                                    case "":
+                                    case AppConst.LANGUAGE_DEFAULT:
                                         name = popedom.Name;
                                         break;
-                                    case "zh-CHS":
+                                    case AppConst.LANGUAGE_ZH_CHS:
                                         name = popedom.Name_chs;
                                         break;
-                                    case "zh-CHT":
+                                    case AppConst.LANGUAGE_ZH_CHT:
                                         name = popedom.Name_cht;
                                         break;
-                                    case "ko":
+                                    case AppConst.LANGUAGE_KO:
                                         name = popedom.Name_ko;
                                         break;
                                 }
@@ -70,16 +70,16 @@ namespace Com.Taldaren.NetDvr.Forms
                             string name = "";
                             switch (RegeditUtil.GetLanguageValue())
                             {
-                                case "":
+                                case AppConst.LANGUAGE_DEFAULT:
                                     name = log.EventType.Name;
                                     break;
-                                case "zh-CHS":
+                                case AppConst.LANGUAGE_ZH_CHS:
                                     name = log.EventType.Name_chs;
                                     break;
-                                case "zh-CHT":
+                                case AppConst.LANGUAGE_ZH_CHT:
                                     name = log.EventType.Name_cht;
                                     break;
-                                case "ko":
+                                case AppConst.LANGUAGE_KO:
                                     name = log.EventType.Name_ko;
                                     break;
                             }
@@ -136,16 +136,16 @@ namespace Com.Taldaren.NetDvr.Forms
             // unlisted language leaves the member empty, so items fall back to ToString.
             switch (RegeditUtil.GetLanguageValue())
             {
-                case "":
+                case AppConst.LANGUAGE_DEFAULT:
                     name = "Name";
                     break;
-                case "zh-CHS":
+                case AppConst.LANGUAGE_ZH_CHS:
                     name = "Name_chs";
                     break;
-                case "zh-CHT":
+                case AppConst.LANGUAGE_ZH_CHT:
                     name = "Name_cht";
                     break;
-                case "ko":
+                case AppConst.LANGUAGE_KO:
                     name = "Name_ko";
                     break;
             }
