@@ -53,8 +53,8 @@ namespace Com.Taldaren.NetDvr.Forms
 				return;
 			}
 			Account account = new Account(this.txtUsername.Text, DvrUtil.ComputeMD5(this.txtPassword.Text));
-			Account account2 = AccountHandler.Login(account);
-			if (account2 != null)
+			Account loggedIn = AccountHandler.Login(account);
+			if (loggedIn != null)
 			{
 				if (AccountHandler.IsPopedom(AccountHandler.SL))
 				{
