@@ -401,9 +401,9 @@ namespace Com.Taldaren.NetDvr.Forms
                 return;
             }
             //获取当前选择的Team
-            var team = (int)this.cboTeamList.SelectedValue;
+            var teamId = (int)this.cboTeamList.SelectedValue;
             //新增Dvr
-            Dvr dvr = new Dvr(new Team(team), this.txtName.Text.Trim(), ip,
+            Dvr dvr = new Dvr(new Team(teamId), this.txtName.Text.Trim(), ip,
                 this.rbtnIp.Checked.ToString(), Convert.ToInt32(this.txtPort.Text.Trim()),
                 this.txtPwd.Text, (int)this.cboCodingStream.SelectedValue,
                 this.cbxConnect.Checked.ToString());
@@ -413,7 +413,7 @@ namespace Com.Taldaren.NetDvr.Forms
             //插入树节点
             dvrManager.main.mainLogic.AddTreeNode(dvrs[0]);
             //更新Team关联的视频服务器
-            dvrManager.dvwDvr.DataSource = DBConn.OleDb.OleDbService<Dvr>.FindByEntity(new Dvr(new Team(team)));
+            dvrManager.dvwDvr.DataSource = DBConn.OleDb.OleDbService<Dvr>.FindByEntity(new Dvr(new Team(teamId)));
             this.Close();
         }
 
