@@ -39,8 +39,8 @@ namespace Com.Taldaren.NetDvr.Forms
                 int channelBit = 1;//当前判断的比特位
                 int channelNum = 1;//该位置的通道号
 
-                int x = 55;
-                int y = 21;
+                int width = 55;
+                int height = 21;
 
                 // Walks the mask from the lowest bit, so bit value 1 is channel 1; a mask of 5
                 // gives channels 1 and 3. At most 16 channels are shown.
@@ -56,7 +56,7 @@ namespace Com.Taldaren.NetDvr.Forms
                         chb.Tag = channelNum;
                         // Four boxes per row, 65 pixels apart and 21 rows high; the sixth box
                         // (chanNum 5) lands at (65, 21).
-                        chb.SetBounds(chanNum % 4 * (x + 10), chanNum / 4 * y, x, y);
+                        chb.SetBounds(chanNum % 4 * (width + 10), chanNum / 4 * height, width, height);
                         chb.Parent = panel;
 
                         chanNum++;
