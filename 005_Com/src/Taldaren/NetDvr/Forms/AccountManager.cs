@@ -160,7 +160,7 @@ namespace Com.Taldaren.NetDvr.Forms
             {
                 lblAccRealName.Text = AccountHandler.Account.RealName;
                 lblAccSex.Text = Convert.ToBoolean(AccountHandler.Account.Sex) ? QuariVik.Male : QuariVik.Female;
-                lblAccAge.Text = (DateTime.Now.Year - (int)AccountHandler.Account.Birthday.Year - (DateTime.Today < AccountHandler.Account.Birthday.Date.AddYears(DateTime.Now.Year - AccountHandler.Account.Birthday.Year) ? 1 : 0)).ToString();
+                lblAccAge.Text = (DateTime.Now.Year - AccountHandler.Account.Birthday.Year - (DateTime.Today < AccountHandler.Account.Birthday.Date.AddYears(DateTime.Now.Year - AccountHandler.Account.Birthday.Year) ? 1 : 0)).ToString();
                 lblAccDepict.Text = AccountHandler.Account.Depict;
             }
             for (int i = 0; i < ateHoldPop.Nodes.Count; i++)
