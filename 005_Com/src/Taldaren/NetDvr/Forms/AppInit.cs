@@ -116,8 +116,7 @@ namespace Com.Taldaren.NetDvr.Forms
 
                     foreach (Team team in teamList)
                     {
-                        var dvrs = team.Dvrs;
-                        foreach (Dvr dvr in dvrs)
+                        foreach (Dvr dvr in team.Dvrs)
                         {
                             if(Boolean.Parse(dvr.IsConnect))
                                 DvrHandler.NetLogin(dvr);
