@@ -164,7 +164,7 @@ namespace Com.Taldaren.NetDvr {
             ((ISupportInitialize) this.dtmBirthday).BeginInit();
             base.SuspendLayout();
             manager.ApplyResources(this.borderPanel1, "borderPanel1");
-            this.borderPanel1.BorderColor = Color.FromArgb(0x40, 0x40, 0x40);
+            this.borderPanel1.BorderColor = Color.FromArgb(64, 64, 64);
             this.borderPanel1.Controls.Add(this.labelX1);
             this.borderPanel1.Controls.Add(this.lblRealName);
             this.borderPanel1.Controls.Add(this.txtRealName);
@@ -316,7 +316,7 @@ namespace Com.Taldaren.NetDvr {
             this.dtmBirthday.MonthCalendar.CommandsBackgroundStyle.Class = "";
             this.dtmBirthday.MonthCalendar.DayNames = (string[]) manager.GetObject("dtmBirthday.MonthCalendar.DayNames");
             this.dtmBirthday.MonthCalendar.Description = manager.GetString("dtmBirthday.MonthCalendar.Description");
-            this.dtmBirthday.MonthCalendar.DisplayMonth = new DateTime(0x7d9, 8, 1, 0, 0, 0, 0);
+            this.dtmBirthday.MonthCalendar.DisplayMonth = new DateTime(2009, 8, 1, 0, 0, 0, 0);
             this.dtmBirthday.MonthCalendar.MarkedDates = (DateTime[]) manager.GetObject("dtmBirthday.MonthCalendar.MarkedDates");
             this.dtmBirthday.MonthCalendar.MonthlyMarkedDates = (DateTime[]) manager.GetObject("dtmBirthday.MonthCalendar.MonthlyMarkedDates");
             this.dtmBirthday.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = eColorSchemePart.BarBackground2;

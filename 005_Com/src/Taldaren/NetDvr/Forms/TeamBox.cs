@@ -157,7 +157,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.borderPanel1.SuspendLayout();
             base.SuspendLayout();
             resources.ApplyResources(this.borderPanel1, "borderPanel1");
-            this.borderPanel1.BorderColor = Color.FromArgb(0x40, 0x40, 0x40);
+            this.borderPanel1.BorderColor = Color.FromArgb(64, 64, 64);
             this.borderPanel1.Controls.Add(this.txtName);
             this.borderPanel1.Controls.Add(this.btnCancel);
             this.borderPanel1.Controls.Add(this.cbxConnect);
@@ -202,7 +202,7 @@ namespace Com.Taldaren.NetDvr.Forms
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0xfa, 250, 0xfa);
+            this.BackColor = Color.FromArgb(250, 250, 250);
             base.Controls.Add(this.borderPanel1);
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "TeamBox";
