@@ -26,7 +26,7 @@ namespace Com.Taldaren.Player.Config
             AppConfig.Config.FileSafePath = AppConst.DefaultSafePath;
             Directory.CreateDirectory(AppConfig.Config.VideoSafePath);
             Directory.CreateDirectory(AppConfig.Config.PictureSafePath);
-            ReturnPlayer returnPlayer = null;
+            ReturnPlayer returnPlayer;
             // Only the first command-line argument is opened as a recording; any others are
             // ignored.
             if (paths.Length > 0)
