@@ -248,7 +248,7 @@ namespace Com.Taldaren.NetDvr.Handler
                 int result;
                 // A partly filled group means the cursor stopped early. These steps try to move it
                 // to the end of the group before the next one is loaded.
-                if ((nowPage % queryCount) != 0)
+                if (nowPage % queryCount != 0)
                 {
                     for (int k = 0; k < (queryCount - 1); k++)
                     {
